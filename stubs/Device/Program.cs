@@ -1,0 +1,123 @@
+// Stand-in for the phone's screen and finger: starts the backend stand-in on loopback, launches the app
+// on the platform stand-in, prints the screen and reads commands, one a line, from stdin or a file.
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using Android.Support.V7.Widget;
+using PolicyTracker.Server;
+
+namespace PolicyTracker.Device
+{
+    public static class Program
+    {
+        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | back | screen | quit";
+        private static int ToastsShown;
+        private static int ErrorsShown;
+
+        public static int Main(string[] args)
+        {
+            using Backend backend = Backend.Start();
+            Environment.SetEnvironmentVariable("POLICY_TRACKER_BACKEND", backend.BaseUrl);
+            Host host = Host.Launch(typeof(Policy_Tracker_Lite.App).Assembly);
+            Console.WriteLine("backend " + backend.BaseUrl + ", data folder " + host.DataDir);
+            Console.WriteLine(Help);
+            Console.Write(Screen(host));
+            TextReader input = args.Length > 0 ? new StreamReader(args[0]) : Console.In;
+            string line;
+            while ((line = input.ReadLine()) != null)
+            {
+                string[] words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 0)
+                    continue;
+                if (args.Length > 0)
+                    Console.WriteLine("> " + line.Trim());
+                if (words[0] == "quit")
+                    break;
+                try
+                {
+                    switch (words[0])
+                    {
+                        case "tap":
+                            host.Tap(words[1]);
+                            break;
+                        case "type":
+                            host.Type(words[1], words.Length > 2 ? words[2] : "");
+                            break;
+                        case "row":
+                            host.Row(words[1], int.Parse(words[2]));
+                            break;
+                        case "back":
+                            host.Back();
+                            break;
+                        case "screen":
+                            break;
+                        default:
+                            Console.WriteLine(Help);
+                            continue;
+                    }
+                }
+                catch (Exception ex) when (ex is InvalidOperationException || ex is IndexOutOfRangeException || ex is FormatException)
+                {
+                    Console.WriteLine("! " + (ex is IndexOutOfRangeException ? Help : ex.Message));
+                }
+                Console.Write(Screen(host));
+            }
+            host.Stop();
+            return 0;
+        }
+
+        private static string Screen(Host host)
+        {
+            var text = new StringBuilder();
+            Dialog dialog = host.Dialogs.LastOrDefault();
+            text.AppendLine("== " + (dialog != null ? "dialog " + dialog.GetType().Name + " over " : "") + (host.Top?.GetType().Name ?? "(no activity: the app is closed)") + " ==");
+            if (host.Window != null)
+                Describe(host, host.Window, "  ", text);
+            foreach (string toast in host.Toasts.Skip(ToastsShown))
+                text.AppendLine("toast: " + toast);
+            foreach (var pair in host.Notifications)
+                text.AppendLine("notification " + pair.Key + ": " + pair.Value.ContentTitle + " - " + pair.Value.ContentText);
+            foreach (Dialog other in host.Dialogs.Where(d => d != dialog))
+                text.AppendLine("dialog below: " + other.GetType().Name);
+            foreach (string file in host.Printed)
+                text.AppendLine("printed: " + file);
+            foreach (string error in host.Errors.Skip(ErrorsShown))
+                text.AppendLine("! " + error);
+            ToastsShown = host.Toasts.Count;
+            ErrorsShown = host.Errors.Count;
+            return text.ToString();
+        }
+
+        /// <summary>One line per view that has an id or text: id, kind, text and its state.</summary>
+        private static void Describe(Host host, View view, string indent, StringBuilder text)
+        {
+            string id = host.IdName(view.Id);
+            string shown = view is TextView tv && tv.Text.Length > 0 ? " \"" + tv.Text + "\"" : "";
+            if (id != null || shown.Length > 0)
+            {
+                text.Append(indent + (id ?? "-") + " " + view.GetType().Name + shown);
+                if (view.Visibility != ViewStates.Visible)
+                    text.Append(" [" + view.Visibility.ToString().ToLowerInvariant() + "]");
+                if (!view.Enabled)
+                    text.Append(" [disabled]");
+                if (view is CompoundButton button)
+                    text.Append(button.Checked ? " [checked]" : " [unchecked]");
+                text.AppendLine();
+                indent += "  ";
+            }
+            if (view is ViewGroup group && view.Visibility != ViewStates.Gone)
+            {
+                for (int i = 0; i < group.ChildCount; i++)
+                {
+                    if (view is RecyclerView)
+                        text.AppendLine(indent + "row " + i + ":");
+                    Describe(host, group.GetChildAt(i), view is RecyclerView ? indent + "  " : indent, text);
+                }
+            }
+        }
+    }
+}
