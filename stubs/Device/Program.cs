@@ -1,5 +1,4 @@
-// Stand-in for the phone's screen and finger: starts the backend stand-in on loopback, launches the app
-// on the platform stand-in, prints the screen and reads commands, one a line, from stdin or a file.
+// Stand-in for the phone's screen and finger: runs the backend stand-in and the app, prints the screen, takes commands from stdin or a file.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,5 +1,4 @@
-// Stand-in for Android.App dialogs and notifications of Mono.Android: a shown dialog is the top window;
-// posted notifications are kept by the host.
+// Stand-in for Android.App dialogs (a shown one is the top window) and notifications (the host keeps them) of Mono.Android.
 using System;
 using Android.Content;
 using Android.Views;

@@ -1,5 +1,4 @@
-// Stand-in for the phone's side of a running app: the UI thread, the activity stack, the windows, toasts,
-// notifications and printed files it shows, and the app's data folder. The device runner and tests drive it.
+// Stand-in for the phone running the app: UI thread, activity stack, windows, toasts, notifications, printed files and data folder, driven by the device runner and tests.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
-// Stand-in for Android.Views of Mono.Android: views that hold their state and listeners, and layout
-// inflation from the app's embedded layout XML.
+// Stand-in for Android.Views of Mono.Android: views holding their state and listeners, and inflation of the app's layout XML.
 using System;
 using System.Collections.Generic;
 using System.Linq;

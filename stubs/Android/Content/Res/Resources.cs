@@ -1,5 +1,4 @@
-// Stand-in for Android.Content.Res.Resources: the app's Resource ids, with the layout, values and manifest
-// XML that the app assembly embeds.
+// Stand-in for Android.Content.Res.Resources: the app's Resource ids with the layout, values and manifest XML the app embeds.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.App;
+using Android.Content.PM;
+using Policy_Tracker_Lite;
+using PolicyTracker.Server;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PolicyTracker.Tests
+{
+    /// <summary>Job A1: the app started from its launcher, as the device starts it.</summary>
+    public class StartTests
+    {
+        private static readonly Backend Server = Backend.Start();
+
+        private static Host Launch(string dataDir)
+        {
+            Environment.SetEnvironmentVariable("POLICY_TRACKER_BACKEND", Server.BaseUrl);
+            return Host.Launch(typeof(App).Assembly, dataDir);
+        }
+
+        private static string NewDataDir() => Path.Combine(Path.GetTempPath(), "policy-tracker-test-" + Guid.NewGuid().ToString("N"));
+
+        /// <summary>The activity is on the stack, or, while its class is not built yet, the host says it could not start it.</summary>
+        private static void AssertOpened(Host host, string activity)
+        {
+            Assert.True(host.Stack.Any(a => a.GetType().FullName == activity)
+                || host.Errors.Contains("could not start activity " + activity + ": the app has no such activity"),
+                activity + " was not opened; errors: " + string.Join("; ", host.Errors));
+        }
+
+        [Fact]
+        public void FirstRunShowsStartUpAndNextGrantsPermissionsThenOpensSignUp()
+        {
+            Host host = Launch(NewDataDir());
+            Assert.IsType<StartUp>(host.Top);
+
+            host.Tap("nextbtn");
+
+            Assert.Equal(Permission.Granted, host.Top.CheckSelfPermission("android.permission.CAMERA"));
+            AssertOpened(host, "Policy_Tracker_Lite.Login.SignUpActivity");
+            Assert.DoesNotContain(host.Errors, e => e.StartsWith("crash"));
+            host.Stop();
+        }
+
+        [Fact]
+        public void SignedInUserIsRememberedAfterARestartAndGoesToTheDashboard()
+        {
+            string dataDir = NewDataDir();
+            Launch(dataDir).Run(() => App.SetPreferences("UserUniqueId", "U-1"));
+
+            Host host = Launch(dataDir);
+
+            Assert.DoesNotContain(host.Stack, a => a is StartUp);
+            AssertOpened(host, "Policy_Tracker_Lite.MainActivity");
+            host.Stop();
+        }
+    }
+}
