@@ -72,7 +72,7 @@ namespace PolicyTracker.Device
         private static string Screen(Host host)
         {
             var text = new StringBuilder();
-            Dialog dialog = host.Dialogs.LastOrDefault();
+            Dialog dialog = host.TopDialog;
             text.AppendLine("== " + (dialog != null ? "dialog " + dialog.GetType().Name + " over " : "") + (host.Top?.GetType().Name ?? "(no activity: the app is closed)") + " ==");
             if (host.Window != null)
                 Describe(host, host.Window, "  ", text);

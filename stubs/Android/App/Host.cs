@@ -125,8 +125,11 @@ namespace Android.App
 
         public Activity Top => Stack.LastOrDefault();
 
-        /// <summary>The root view of the top window: the last shown dialog, else the top activity.</summary>
-        public View Window => Dialogs.Count > 0 ? Dialogs[Dialogs.Count - 1].ContentView : Top?.ContentView;
+        /// <summary>The last shown dialog of the top activity (or of no activity).</summary>
+        public Dialog TopDialog => Dialogs.LastOrDefault(d => d.Context == Top || !(d.Context is Activity));
+
+        /// <summary>The root view of the top window: the top dialog, else the top activity.</summary>
+        public View Window => TopDialog != null ? TopDialog.ContentView : Top?.ContentView;
 
         public string IdName(int id) => Resources.Name(id);
 
@@ -185,9 +188,9 @@ namespace Android.App
         {
             Run(() =>
             {
-                if (Dialogs.Count > 0)
+                Dialog dialog = TopDialog;
+                if (dialog != null)
                 {
-                    Dialog dialog = Dialogs[Dialogs.Count - 1];
                     if (dialog.Cancelable)
                         dialog.Cancel();
                 }
