@@ -296,6 +296,14 @@ namespace Policy_Tracker_Lite.OnlineClass
 
             public string HtmlSource { get; set; }
             public string PdfFileName { get; set; }
+
+            public bool IsOldData { get; set; }
+            public bool IsUlip { get; set; }
+            public double NoOfUnits { get; set; }
+            public string NetAssetValue { get; set; }
+            public string FundType { get; set; }
+            public string NACH { get; set; }
+            public string BranchDetails { get; set; }
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Policy_Tracker_Lite.Adapter;
-using Square.TimesSquare;
 using Android.Support.V7.Widget;
 using Policy_Tracker_Lite.Helper.JsonClass;
 using Android.Graphics;
@@ -12,14 +11,14 @@ using Android.App;
 using Android.Content;
 using Policy_Tracker_Lite.DatabaseHelper;
 using Policy_Tracker_Lite.OnlineClass;
-using Policy_Tracker_Lite.OnlineClass.ObjectClass;
+using static Policy_Tracker_Lite.OnlineClass.ObjectClass;
 using System.Globalization;
 using Policy_Tracker_Lite.OnlineClass.PolicyHelper;
 using Android.Support.Design.Widget;
 using Android.Widget;
 using Android.Support.V7.Widget.Helper;
 using Android.Support.V4.Widget;
-using PolicyData = Policy_Tracker_Lite.Helper.JsonClass.PolicyData;
+using PolicyData = Policy_Tracker_Lite.OnlineClass.ObjectClass.PolicyData;
 
 namespace Policy_Tracker_Lite.Search
 {
