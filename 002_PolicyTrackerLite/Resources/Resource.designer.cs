@@ -21,13 +21,18 @@ namespace Policy_Tracker_Lite
 
         public partial class Id
         {
+            public const int DialogMessage = 0x7F08776A;
+            public const int DialogTitle = 0x7F0877B4;
             public const int ICoinExtender = 0x7F0826A2;
+            public const int SnackButton = 0x7F081C02;
+            public const int SnackCancelButton = 0x7F085924;
             public const int allowbtn = 0x7F0801A6;
             public const int nextbtn = 0x7F080509;
         }
 
         public partial class Layout
         {
+            public const int IOSDialog = 0x7F0BFE6E;
             public const int Permission = 0x7F0B917A;
             public const int Startup = 0x7F0B696A;
         }

@@ -22,6 +22,8 @@ namespace Android.Content
 
         public PackageManager PackageManager => new PackageManager();
 
+        public Java.IO.File FilesDir => new Java.IO.File(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Host.Current.DataDir, "files")).FullName);
+
         public string GetString(int resId) => Resources.GetString(resId);
 
         public virtual void StartActivity(Intent intent) => Host.Current.Start(this, intent, -1);
