@@ -44,7 +44,6 @@ namespace PolicyTracker.Server
             return Policies.FirstOrDefault(x => x.PolicyNo == (PolicyNo ?? "").Trim());
         }
 
-        static string Day(DateTime Date) => Date.ToString("yyyy-MM-dd");
 
         [Request("PolicyOperations", 1)]
         public object PolicySearch(JObject Request)
