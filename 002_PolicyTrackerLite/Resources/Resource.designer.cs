@@ -21,11 +21,30 @@ namespace Policy_Tracker_Lite
 
         public partial class Id
         {
+            public const int ContactCheck = 0x7F08AA0B;
+            public const int ContactCircleLetter = 0x7F08046B;
+            public const int ContactName = 0x7F08262D;
+            public const int ContactPhone = 0x7F0891C5;
             public const int DialogMessage = 0x7F08776A;
             public const int DialogTitle = 0x7F0877B4;
+            public const int FirstLetter = 0x7F088E7D;
+            public const int FupDate = 0x7F08A4D8;
             public const int ICoinExtender = 0x7F0826A2;
+            public const int ImportNow = 0x7F08CE65;
+            public const int MaturityDetails = 0x7F08B5BD;
+            public const int PolicyNumber = 0x7F08A4FD;
+            public const int PolicyRecycler = 0x7F087310;
+            public const int RequestProgress = 0x7F083DA4;
+            public const int RequestTitle = 0x7F08DB76;
+            public const int ResultText = 0x7F08CDDC;
+            public const int SearchPolicy = 0x7F08F4AD;
+            public const int SelectCount = 0x7F089C46;
+            public const int SelectPolicy = 0x7F08A61F;
+            public const int SendAction = 0x7F0863AE;
             public const int SnackButton = 0x7F081C02;
             public const int SnackCancelButton = 0x7F085924;
+            public const int StatusWebView = 0x7F086D14;
+            public const int SubmitRequest = 0x7F088A08;
             public const int allowbtn = 0x7F0801A6;
             public const int nextbtn = 0x7F080509;
         }
@@ -35,6 +54,10 @@ namespace Policy_Tracker_Lite
             public const int IOSDialog = 0x7F0BFE6E;
             public const int Permission = 0x7F0B917A;
             public const int Startup = 0x7F0B696A;
+            public const int activity_common = 0x7F0B9051;
+            public const int activity_inappwebview = 0x7F0BF271;
+            public const int activity_policylist = 0x7F0BF91F;
+            public const int layout_policyandpendinglapse = 0x7F0BC324;
         }
 
         public partial class String

@@ -12,9 +12,9 @@ namespace Policy_Tracker_Lite
 
         const string PolicyHistoryKey = "PolicyHistory";
 
-        static Database database;
+        static (string Folder, Database Value) database;
 
-        static DataDatabase newDatabase;
+        static (string Folder, DataDatabase Value) newDatabase;
 
         /// <summary>
         /// The app's data folder, where both databases live.
@@ -22,14 +22,14 @@ namespace Policy_Tracker_Lite
         static string DataFolder => Android.App.Application.Context.FilesDir.AbsolutePath;
 
         /// <summary>
-        /// The user's policies (and the account's records).
+        /// The user's policies (and the account's records), opened again when the data folder changes.
         /// </summary>
-        public static Database Database => database ?? (database = new Database(Path.Combine(DataFolder, "PolicyTracker.db3")));
+        public static Database Database => database.Folder == DataFolder ? database.Value : (database = (DataFolder, new Database(Path.Combine(DataFolder, "PolicyTracker.db3")))).Value;
 
         /// <summary>
         /// The shipped data: page templates and plan rates.
         /// </summary>
-        public static DataDatabase NewDatabase => newDatabase ?? (newDatabase = new DataDatabase(Path.Combine(DataFolder, "PolicyData.db3")));
+        public static DataDatabase NewDatabase => newDatabase.Folder == DataFolder ? newDatabase.Value : (newDatabase = (DataFolder, new DataDatabase(Path.Combine(DataFolder, "PolicyData.db3")))).Value;
 
         /// <summary>
         /// The request page CommonActivity shows: 1 status, 2 revival, 3 loan and surrender, 4 claims,

@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Support.V7.App;
+using Android.Views;
+using Android.Widget;
+using Newtonsoft.Json;
+using Policy_Tracker_Lite.Helper.JsonClass;
+using Policy_Tracker_Lite.OnlineClass;
+using Policy_Tracker_Lite.Search;
+using static Policy_Tracker_Lite.OnlineClass.ObjectClass;
+
+namespace Policy_Tracker_Lite
+{
+    /// <summary>
+    /// The request page App.OtherCodeReq names: 1 policy status, 2 revival quote, 3 loan and surrender
+    /// (each opens the policy's page in InAppWebView), 4 claim status (shown here), 5 premium certificate
+    /// and 6 the certificate for several policies (printed). The policy number is typed, or picked from
+    /// the user's policies.
+    /// </summary>
+    [Activity(Label = "@string/app_name", Theme = "@style/AppTheme.NoActionBar")]
+    public class CommonActivity : AppCompatActivity, View.IOnClickListener
+    {
+        const int PickPolicy = 3001;
+
+        const string NoServer = "Could Not Reach The Server, Try Again.";
+
+        static readonly string[] Titles = { "Policy Status", "Revival Quote", "Loan And Surrender", "Claim Status", "Premium Certificate", "Premium Certificate For Several Policies" };
+
+        public TextView RequestTitle;
+        public EditText PolicyNumber;
+        public Button SelectPolicy;
+        public Button SubmitRequest;
+        public ProgressBar RequestProgress;
+        public TextView ResultText;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetTheme(App.IsDarkTheme ? Resource.Style.ActivityThemeDark : Resource.Style.ActivityThemeBlue);
+            SetContentView(Resource.Layout.activity_common);
+            RequestTitle = FindViewById<TextView>(Resource.Id.RequestTitle);
+            PolicyNumber = FindViewById<EditText>(Resource.Id.PolicyNumber);
+            SelectPolicy = FindViewById<Button>(Resource.Id.SelectPolicy);
+            SubmitRequest = FindViewById<Button>(Resource.Id.SubmitRequest);
+            RequestProgress = FindViewById<ProgressBar>(Resource.Id.RequestProgress);
+            ResultText = FindViewById<TextView>(Resource.Id.ResultText);
+
+            RequestTitle.Text = Titles[App.OtherCodeReq - 1];
+            SelectPolicy.SetOnClickListener(this);
+            SubmitRequest.SetOnClickListener(this);
+        }
+
+        public void OnClick(View v)
+        {
+            switch (v.Id)
+            {
+                case Resource.Id.SelectPolicy:
+                    StartActivityForResult(typeof(PolicyListActivity), PickPolicy);
+                    OverridePendingTransition(0, 0);
+                    break;
+                case Resource.Id.SubmitRequest:
+                    SendRequest();
+                    break;
+            }
+        }
+
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            if (resultCode == Result.Ok && requestCode == PickPolicy)
+            {
+                PolicyNumber.Text = string.Join(",", data.GetStringArrayListExtra("SelectedPolicy"));
+            }
+        }
+
+        /// <summary>
+        /// Numbers are separated by commas or spaces; every page but 6 takes exactly one.
+        /// </summary>
+        public async void SendRequest()
+        {
+            var PolicyNos = PolicyNumber.Text.Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (PolicyNos.Length == 0 || (App.SelectSinglePolicy && PolicyNos.Length > 1))
+            {
+                Toast.MakeText(this, App.SelectSinglePolicy ? "Enter One Policy No." : "Enter A Policy No Atleast.", ToastLength.Short).Show();
+                return;
+            }
+            SubmitRequest.Enabled = false;
+            RequestProgress.Visibility = ViewStates.Visible;
+            ResultText.Text = "";
+            if (App.OtherCodeReq <= 3)
+            {
+                await ShowPolicy(PolicyNos[0]);
+            }
+            else if (App.OtherCodeReq == 4)
+            {
+                await ShowClaims(PolicyNos[0]);
+            }
+            SubmitRequest.Enabled = true;
+            RequestProgress.Visibility = ViewStates.Gone;
+        }
+
+        static Task<string> PostPolicy(object Request)
+        {
+            return NewWebClass.SimpleJsonPost(UrlHelper.PolicyOperations, JsonConvert.SerializeObject(Request));
+        }
+
+        /// <summary>
+        /// A number not stored yet is looked up with the backend's policy search and stored; the page is
+        /// then built as a row tap in the policy list builds it.
+        /// </summary>
+        async Task ShowPolicy(string PolicyNo)
+        {
+            var Policy = App.Database.SearchServicingPolicyList(PolicyNo);
+            if (Policy == null)
+            {
+                var Json = await PostPolicy(new PolicyPost { RequestId = 1, PolicyNo = PolicyNo });
+                var Search = App.IsValidJson(Json) ? OtherPolicysearch.FromJson(Json) : null;
+                Policy = Search == null ? null : App.Database.AddServicingPolicy(Search);
+                if (Policy == null)
+                {
+                    ResultText.Text = Search?.ResultInfoList?.FirstOrDefault()?.ResultDesc ?? NoServer;
+                    return;
+                }
+            }
+            new TrackerPolicyAdapter(this, new List<PolicyData> { Policy }).OnClick(0);
+        }
+
+        async Task ShowClaims(string PolicyNo)
+        {
+            var Json = await PostPolicy(new PolicyPost { RequestId = 2, PolicyNo = PolicyNo });
+            if (!App.IsValidJson(Json))
+            {
+                ResultText.Text = NoServer;
+                return;
+            }
+            var Claims = OtherClaimStatus.FromJson(Json);
+            if (!string.IsNullOrEmpty(Claims.ErrorMessage))
+            {
+                ResultText.Text = Claims.ErrorMessage;
+                return;
+            }
+            var Text = new StringBuilder(string.Format("Policy {0}, {1}: {2} Claim(s)", Claims.PolicyNumber, Claims.NameOfAssured, Claims.Count));
+            foreach (var Claim in Claims.ClaimsList ?? new ClaimsList[0])
+            {
+                Text.AppendFormat("\n{0} due {1}/{2}: {3}{4} paid on {5:dd'/'MM'/'yyyy} ({6})", Claim.ClaimType, Claim.ClaimDueMth, Claim.ClaimDueYr, App.RupeeSymbol, Claim.ClaimNetAmt, Claim.PaidDate, Claim.ClaimChqNo);
+            }
+            ResultText.Text = Text.ToString();
+        }
+    }
+}
