@@ -186,7 +186,7 @@ namespace Java.Interop
                     c = Define(name, name == "java/lang/Object" ? null : a.Super, a.Interfaces);
                     c.Impl = impl;
                 }
-                else if (Managed.TryGetValue(name, out var t))
+                else if (name != "java/lang/Object" && Managed.TryGetValue(name, out var t))
                     return ClassFor(t);
                 else
                     c = Define(name, name == "java/lang/Object" ? null : "java/lang/Object", new string[0]);
