@@ -91,7 +91,15 @@ namespace Java.Lang
                     type = bound;
             }
             var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
-            return (T)Activator.CreateInstance(type, flags, null, new object[] { handle, transfer }, null);
+            try
+            {
+                return (T)Activator.CreateInstance(type, flags, null, new object[] { handle, transfer }, null);
+            }
+            catch (System.Reflection.TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
         }
 
         static Type InvokerOf(Type iface)
