@@ -16,7 +16,6 @@ namespace Java.Interop
         Invalid = 0,
         Local = 1,
         Global = 2,
-        WeakGlobal = 3,
     }
 
     public struct JniObjectReference
@@ -29,7 +28,6 @@ namespace Java.Interop
 
         public IntPtr Handle { get; }
         public JniObjectReferenceType Type { get; }
-        public bool IsValid { get { return Handle != IntPtr.Zero; } }
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 8)]
@@ -38,15 +36,11 @@ namespace Java.Interop
         [FieldOffset(0)] internal bool z;
         [FieldOffset(0)] internal int i;
         [FieldOffset(0)] internal long j;
-        [FieldOffset(0)] internal float f;
-        [FieldOffset(0)] internal double d;
         [FieldOffset(0)] internal IntPtr l;
 
         public JniArgumentValue(bool value) : this() { z = value; }
         public JniArgumentValue(int value) : this() { i = value; }
         public JniArgumentValue(long value) : this() { j = value; }
-        public JniArgumentValue(float value) : this() { f = value; }
-        public JniArgumentValue(double value) : this() { d = value; }
         public JniArgumentValue(IntPtr value) : this() { l = value; }
 
         // Reads a call's arguments by the kinds its JNI signature gives: references become Java objects, primitives boxed values.
@@ -61,8 +55,6 @@ namespace Java.Interop
                 {
                     case 'Z': r[k] = a.z; break;
                     case 'J': r[k] = a.j; break;
-                    case 'F': r[k] = a.f; break;
-                    case 'D': r[k] = a.d; break;
                     case 'L': r[k] = JniVm.Deref(a.l); break;
                     default: r[k] = a.i; break;
                 }
@@ -156,7 +148,6 @@ namespace Java.Interop
 
         public void InvokeVirtualVoidMethod(string id, IJavaPeerable self, JniArgumentValue* args) { Call(id, self, args); }
         public bool InvokeVirtualBooleanMethod(string id, IJavaPeerable self, JniArgumentValue* args) { return Call(id, self, args) as bool? ?? false; }
-        public int InvokeVirtualInt32Method(string id, IJavaPeerable self, JniArgumentValue* args) { return Call(id, self, args) as int? ?? 0; }
         public JniObjectReference InvokeVirtualObjectMethod(string id, IJavaPeerable self, JniArgumentValue* args) { return JniPeerMembers.Ref(Call(id, self, args)); }
     }
 

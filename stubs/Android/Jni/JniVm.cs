@@ -115,11 +115,6 @@ namespace Java.Interop
                 Handles.Remove(handle.ToInt64());
         }
 
-        public static int LiveHandles
-        {
-            get { lock (Gate) return Handles.Count; }
-        }
-
         public static JString Str(string value)
         {
             return value == null ? null : new JString { Class = FindClass("java/lang/String"), Value = value };
@@ -297,11 +292,6 @@ namespace Java.Interop
         public static object Call(JObject self, string id, params object[] args)
         {
             return Invoke(self, null, id, args, true);
-        }
-
-        public static object CallStatic(string className, string id, params object[] args)
-        {
-            return Invoke(null, FindClass(className), id, args, false);
         }
 
         internal static object Invoke(JObject self, JClass from, string id, object[] args, bool virtualCall)

@@ -11,9 +11,7 @@ namespace Android.Runtime
     {
         [FieldOffset(0)] JniArgumentValue v;
 
-        public JValue(bool value) { v = new JniArgumentValue(value); }
         public JValue(int value) { v = new JniArgumentValue(value); }
-        public JValue(long value) { v = new JniArgumentValue(value); }
         public JValue(IntPtr value) { v = new JniArgumentValue(value); }
         public JValue(IJavaObject value) { v = new JniArgumentValue(value == null ? IntPtr.Zero : value.Handle); }
     }
