@@ -90,6 +90,10 @@ namespace Android.Content
 
         public Intent PutExtra(string name, bool value) => Put(name, value);
 
+        public Intent PutExtra(string name, Bundle value) => Put(name, value);
+
+        public Bundle GetBundleExtra(string name) => Extras.Values.TryGetValue(name, out object value) ? value as Bundle : null;
+
         private Intent Put(string name, object value)
         {
             Extras.Values[name] = value;

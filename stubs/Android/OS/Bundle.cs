@@ -9,6 +9,12 @@ namespace Android.OS
     {
         internal readonly Dictionary<string, object> Values = new Dictionary<string, object>();
 
+        public Bundle()
+        {
+        }
+
+        public ICollection<string> KeySet() => Values.Keys;
+
         public void PutString(string key, string value) => Values[key] = value;
 
         public string GetString(string key) => Values.TryGetValue(key, out object value) ? value as string : null;
