@@ -70,7 +70,9 @@ namespace PolicyTracker.Tests
             // 500 thousands: vested 45 x 20 years, interim 45, final 30 per thousand.
             Assert.EndsWith("Total Maturity: \u20B9987500", Text(host, "MaturityDetails"));
             host.Back();
-            Request(host, "501000003");
+            Request(host, "501000005");
+            // Unit-linked: the ULIP page, 1520 whole units at NAV 18.42.
+            Assert.Equal(new[] { "Growth Fund", "1520", "18.42", "\u20B927998.4" }, new[] { "Fund", "Units", "NAV", "Fund Value" }.Select(x => Cell(Page(host), x)));
             host.Back();
 
             host.Tap("SelectPolicy");
