@@ -21,39 +21,112 @@ namespace Policy_Tracker_Lite
 
         public partial class Id
         {
+            public const int AboutPT = 0x7F08B7E5;
+            public const int ClaimStatus = 0x7F08E827;
+            public const int DarkModeSwitch = 0x7F08EC0A;
             public const int DialogMessage = 0x7F08776A;
             public const int DialogTitle = 0x7F0877B4;
-            public const int ICoinExtender = 0x7F0826A2;
+            public const int ICoinLeft = 0x7F085804;
+            public const int LoanSurrender = 0x7F08FB1C;
+            public const int LogOut = 0x7F08B6F9;
+            public const int LogOutFromApp = 0x7F08973B;
+            public const int MultiPremiumCertificate = 0x7F08C82F;
+            public const int NotificationSwitch = 0x7F08FF7B;
+            public const int PolicyStatus = 0x7F08DEB5;
+            public const int PremiumCertificate = 0x7F08EC96;
+            public const int ProgressMessage = 0x7F088129;
+            public const int ProgressSpinner = 0x7F08558B;
+            public const int RevivalQuote = 0x7F08F92C;
             public const int SnackButton = 0x7F081C02;
             public const int SnackCancelButton = 0x7F085924;
+            public const int ViewCoins = 0x7F089A35;
+            public const int ViewHistory = 0x7F0843FA;
             public const int allowbtn = 0x7F0801A6;
+            public const int btnMoveRegister = 0x7F0805DA;
+            public const int inputEmail = 0x7F08985C;
+            public const int inputFirstName = 0x7F08B2BC;
+            public const int inputImage = 0x7F08E077;
+            public const int inputLastName = 0x7F080063;
+            public const int inputMobile = 0x7F0802FE;
+            public const int inputPassword = 0x7F085C3E;
+            public const int inputReferral = 0x7F0887EB;
+            public const int inputUserId = 0x7F086CD2;
+            public const int layoutLogin = 0x7F08BE96;
+            public const int layoutOTP = 0x7F08B561;
+            public const int nextOtp = 0x7F08EDD9;
             public const int nextbtn = 0x7F080509;
+            public const int otpFive = 0x7F08F083;
+            public const int otpFour = 0x7F085A35;
+            public const int otpOne = 0x7F08E3BC;
+            public const int otpSix = 0x7F0843B6;
+            public const int otpThree = 0x7F08946B;
+            public const int otpTwo = 0x7F08EF2B;
+            public const int scrollViewTop = 0x7F08F984;
         }
 
         public partial class Layout
         {
             public const int IOSDialog = 0x7F0BFE6E;
             public const int Permission = 0x7F0B917A;
+            public const int ProgressDialog = 0x7F0BBA2B;
+            public const int SignUp = 0x7F0B3F7B;
             public const int Startup = 0x7F0B696A;
+            public const int activity_about = 0x7F0B1450;
+            public const int activity_faq = 0x7F0BEB4E;
+            public const int activity_main = 0x7F0B16F6;
         }
 
         public partial class String
         {
             public const int OkText = 0x7F0E88A3;
+            public const int about = 0x7F0E22E3;
+            public const int about_contact = 0x7F0ED119;
+            public const int about_text = 0x7F0E8C97;
             public const int allow = 0x7F0E40E8;
             public const int app_name = 0x7F0E5BA6;
+            public const int claim_status = 0x7F0ECC52;
+            public const int coins_left = 0x7F0E0A59;
+            public const int dark_mode = 0x7F0E9A15;
+            public const int email_id = 0x7F0EC1C9;
+            public const int enter_otp = 0x7F0EE595;
+            public const int exit = 0x7F0E840E;
+            public const int faq = 0x7F0E75CC;
+            public const int faq_a1 = 0x7F0EE7B1;
+            public const int faq_a2 = 0x7F0EB60B;
+            public const int faq_a3 = 0x7F0E869D;
+            public const int faq_a4 = 0x7F0E133E;
+            public const int faq_q1 = 0x7F0EF5E0;
+            public const int faq_q2 = 0x7F0EA45A;
+            public const int faq_q3 = 0x7F0E94CC;
+            public const int faq_q4 = 0x7F0E016F;
             public const int feature_unavail = 0x7F0E28E6;
+            public const int first_name = 0x7F0EC132;
+            public const int last_name = 0x7F0EBA5A;
+            public const int loan_surrender = 0x7F0EB11B;
             public const int log_out = 0x7F0E4442;
             public const int log_sure = 0x7F0E1A03;
+            public const int mobile_no = 0x7F0E0D04;
+            public const int multi_premium_certificate = 0x7F0EA517;
             public const int next = 0x7F0E103C;
             public const int no = 0x7F0E281F;
+            public const int notifications = 0x7F0EB0D3;
             public const int ok = 0x7F0EDD47;
             public const int ok_text = 0x7F0E3C2A;
+            public const int password = 0x7F0E46D5;
             public const int permission_denied = 0x7F0EF905;
             public const int permission_text = 0x7F0E3C67;
             public const int permission_title = 0x7F0E1518;
+            public const int policy_status = 0x7F0E8801;
+            public const int premium_certificate = 0x7F0E7891;
+            public const int referral_code = 0x7F0E454A;
+            public const int register = 0x7F0E4014;
+            public const int revival_quote = 0x7F0E997F;
             public const int startup_text = 0x7F0E7DE1;
             public const int unavailable = 0x7F0ECBB5;
+            public const int user_id = 0x7F0ED395;
+            public const int verify = 0x7F0E2A43;
+            public const int view_coins = 0x7F0E2CC6;
+            public const int view_history = 0x7F0E65B1;
             public const int yes = 0x7F0E35A9;
         }
 

@@ -1,12 +1,156 @@
 using System;
+using System.IO;
 using System.Net.Mail;
 using Android.Content;
+using Android.Widget;
 using Newtonsoft.Json.Linq;
+using Policy_Tracker_Lite.Helper.JsonReponseClass;
 
 namespace Policy_Tracker_Lite
 {
     public partial class App
     {
+        public const string NotificationChannelId = "PolicyTrackerLite";
+        public const string NotificationChannelName = "Policy Tracker Lite";
+        public const string NotificationChannelGroupKey = "PolicyTrackerLiteGroup";
+        public const int NotificationId = 1;
+
+        /// <summary>
+        /// The store page of a package, {0} being its name.
+        /// </summary>
+        public const string GooglePlayUrl = "market://details?id={0}";
+
+        /// <summary>
+        /// The settings WriteUserSettings writes and logging out clears.
+        /// </summary>
+        static readonly string[] UserKeys = { "UserUniqueId", "UserPhone", "UserName", "UserEmail", "UserReferralCode" };
+
+        /// <summary>
+        /// The mobile number last typed on the sign-up form.
+        /// </summary>
+        public static string RequestedMobileNo
+        {
+            get
+            {
+                return GetPrefrences("RequestedMobileNo");
+            }
+            set
+            {
+                SetPreferences("RequestedMobileNo", value);
+            }
+        }
+
+        /// <summary>
+        /// The unique id of the account waiting for its OTP.
+        /// </summary>
+        public static string TempUniqueId { get; set; }
+
+        /// <summary>
+        /// The OTP once known (from the backend's answer, an SMS or the boxes); empty while awaited.
+        /// </summary>
+        public static string IOneTimePassword { get; set; } = "";
+
+        /// <summary>
+        /// The time left to wait for an OTP, as "mm:ss".
+        /// </summary>
+        public static string OtpTimer { get; set; } = "00:30";
+
+        public static bool UpdateWallet { get; set; }
+
+        public static bool IsPaymentRefreshed { get; set; }
+
+        public static bool IsUpdateMainDisplay { get; set; }
+
+        public static bool IsEarningShouldBeRefreshd { get; set; }
+
+        /// <summary>
+        /// The full type name of a page the dashboard opens next, or empty.
+        /// </summary>
+        public static string OpenPageId { get; set; }
+
+        /// <summary>
+        /// The certificate pages are available unless their stored setting is "0".
+        /// </summary>
+        public static bool IsPdfAvailable
+        {
+            get
+            {
+                return GetPrefrences("IsPdfAvailable") != "0";
+            }
+        }
+
+        public static bool IsMultiPdfAvailable
+        {
+            get
+            {
+                return GetPrefrences("IsMultiPdfAvailable") != "0";
+            }
+        }
+
+        public static int CoinLeft
+        {
+            get
+            {
+                return Database.Coins;
+            }
+        }
+
+        public static string ProfileImagePath
+        {
+            get
+            {
+                return Path.Combine(DataFolder, "ProfileImage.png");
+            }
+        }
+
+        /// <summary>
+        /// True until the FAQ has been shown for this build.
+        /// </summary>
+        public static bool IsFirstLaunchForBuild(string Build)
+        {
+            return GetPrefrences("IsFirstEverBuild") != Build;
+        }
+
+        /// <summary>
+        /// Stores the user's settings from a verified login answer.
+        /// </summary>
+        public static void WriteUserSettings(LoginResponse Login)
+        {
+            var User = Login.Lite;
+            string[] Values = { User.UniqueId, User.MobileNo, User.FirstName + " " + User.LastName, User.EmailId, User.ReferralCode };
+            var Editor = Preferences.Edit();
+            for (int i = 0; i < UserKeys.Length; i++)
+            {
+                Editor.PutString(UserKeys[i], Values[i]);
+            }
+            Editor.Commit();
+            Database.SetCoins(User.Saving);
+        }
+
+        public static void ClearUserSettings()
+        {
+            var Editor = Preferences.Edit();
+            foreach (var Key in UserKeys)
+            {
+                Editor.Remove(Key);
+            }
+            Editor.Commit();
+        }
+
+        public static void SetImageToImageView(Context CurrentContext, string ImagePath, ImageView View, bool Round)
+        {
+            SetImageToImageView(CurrentContext, Android.Net.Uri.FromFile(new Java.IO.File(ImagePath)), View, Round);
+        }
+
+        /// <summary>
+        /// Shows the image; Round clips it to the view's round outline.
+        /// </summary>
+        public static void SetImageToImageView(Context CurrentContext, Android.Net.Uri Image, ImageView View, bool Round)
+        {
+            View.SetImageURI(Image);
+            View.ClipToOutline = Round;
+        }
+
         public static string UserPhone
         {
             get

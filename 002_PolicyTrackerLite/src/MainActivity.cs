@@ -251,7 +251,7 @@ namespace Policy_Tracker_Lite
                     .SetNegativeButton(Resource.String.no, this)
                         .Show();
                     break;
-                case Resource.Id.ICoinExtender:
+                case Resource.Id.SnackButton:
                     App.Database.LogOutFromApp(this);
                     break;
                 case Resource.Id.ViewCoins:
@@ -373,8 +373,8 @@ namespace Policy_Tracker_Lite
         public void OnWalletUpdated(int WalletAmount)
         {
             ICoinLeft.Text = string.Format(VariableHelper.StringInTwoDigits,WalletAmount);
-            // Stores today's date in the same pattern OpenPage parses, so later opens on the same
-            // day pass the equality check and refresh again.
+            // Stores today's date in the pattern OpenPage parses; the next verification falls due
+            // tomorrow.
             App.Database.SetNewPaymentVerificationDate(DateTime.Today.Date.ToString("yyyy'-'MM'-'dd"));            
         }
 

@@ -19,7 +19,7 @@ namespace Policy_Tracker_Lite
             }
             else
             {
-                StartActivity(new Intent().SetClassName(this, "Policy_Tracker_Lite.MainActivity"));
+                StartActivity(typeof(MainActivity));
             }
             OverridePendingTransition(0, 0);
             Finish();

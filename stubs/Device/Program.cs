@@ -3,17 +3,19 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using Android.App;
 using Android.Views;
 using Android.Widget;
 using Android.Support.V7.Widget;
+using Com.Theartofdev.Edmodo.Cropper;
 using PolicyTracker.Server;
 
 namespace PolicyTracker.Device
 {
     public static class Program
     {
-        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | back | screen | quit";
+        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | back | sms TEXT | image PATH | wait SECONDS | screen | quit";
         private static int ToastsShown;
         private static int ErrorsShown;
 
@@ -51,6 +53,20 @@ namespace PolicyTracker.Device
                             break;
                         case "back":
                             host.Back();
+                            break;
+                        case "sms":
+                            host.ReceiveSms(line.Trim().Substring(4));
+                            break;
+                        case "image":
+                            var cropper = host.Top as CropImageActivity ?? throw new InvalidOperationException("no image picker is open");
+                            string path = Path.GetFullPath(line.Trim().Substring(6));
+                            if (!File.Exists(path))
+                                throw new InvalidOperationException("no file " + path);
+                            host.Run(() => cropper.Crop(path));
+                            break;
+                        case "wait":
+                            Thread.Sleep((int)(double.Parse(words[1]) * 1000));
+                            host.WaitIdle();
                             break;
                         case "screen":
                             break;

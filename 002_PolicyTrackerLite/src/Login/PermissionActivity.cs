@@ -64,7 +64,7 @@ namespace Policy_Tracker_Lite.Login
 
         public void OpenSignUp()
         {
-            StartActivity(new Intent().SetClassName(this, "Policy_Tracker_Lite.Login.SignUpActivity"));
+            StartActivity(typeof(SignUpActivity));
             OverridePendingTransition(0, 0);
         }
 

@@ -201,19 +201,14 @@ namespace Android.App
             });
         }
 
-        internal Type FindType(string name)
-        {
-            return App.GetType(name) ?? AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(t => t != null);
-        }
-
         internal void Start(Context from, Intent intent, int requestCode)
         {
             Post(() =>
             {
-                Type type = intent.Component ?? (intent.ClassName == null ? null : FindType(intent.ClassName));
+                Type type = intent.Component;
                 if (type == null || !typeof(Activity).IsAssignableFrom(type))
                 {
-                    Errors.Add("could not start activity " + (intent.ClassName ?? intent.Action) + ": the app has no such activity");
+                    Errors.Add("could not start activity " + (type?.FullName ?? intent.Action) + ": the app has no such activity");
                     return;
                 }
                 var activity = (Activity)Activator.CreateInstance(type);

@@ -61,7 +61,6 @@ namespace Android.Content
     public partial class Intent : Java.Lang.Object
     {
         internal Type Component;
-        internal string ClassName;
 
         public Intent()
         {
@@ -69,20 +68,12 @@ namespace Android.Content
 
         public Intent(Context packageContext, Type type)
         {
-            Component = type;
-            ClassName = type.FullName;
+            Component = type ?? throw new ArgumentNullException(nameof(type));
         }
 
         public string Action { get; set; }
 
         public Bundle Extras { get; } = new Bundle();
-
-        public Intent SetClassName(Context packageContext, string className)
-        {
-            ClassName = className;
-            Component = null;
-            return this;
-        }
 
         public Intent PutExtra(string name, string value) => Put(name, value);
 
@@ -115,6 +106,7 @@ namespace Android.Content.PM
     [Flags]
     public enum PackageInfoFlags
     {
+        Signatures = 64,
         Permissions = 4096,
     }
 
