@@ -14,22 +14,19 @@ namespace PolicyTracker.Tests
     /// <summary>Job A1: the app started from its launcher, as the device starts it.</summary>
     public class StartTests
     {
-        private static readonly Backend Server = Backend.Start();
+        internal static readonly Backend Server = Backend.Start();
 
-        private static Host Launch(string dataDir)
+        internal static Host Launch(string dataDir)
         {
             Environment.SetEnvironmentVariable("POLICY_TRACKER_BACKEND", Server.BaseUrl);
             return Host.Launch(typeof(App).Assembly, dataDir);
         }
 
-        private static string NewDataDir() => Path.Combine(Path.GetTempPath(), "policy-tracker-test-" + Guid.NewGuid().ToString("N"));
+        internal static string NewDataDir() => Path.Combine(Path.GetTempPath(), "policy-tracker-test-" + Guid.NewGuid().ToString("N"));
 
-        /// <summary>The activity is on the stack, or, while its class is not built yet, the host says it could not start it.</summary>
         private static void AssertOpened(Host host, string activity)
         {
-            Assert.True(host.Stack.Any(a => a.GetType().FullName == activity)
-                || host.Errors.Contains("could not start activity " + activity + ": the app has no such activity"),
-                activity + " was not opened; errors: " + string.Join("; ", host.Errors));
+            Assert.True(host.Stack.Any(a => a.GetType().FullName == activity), activity + " was not opened; errors: " + string.Join("; ", host.Errors));
         }
 
         [Fact]
