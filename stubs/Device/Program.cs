@@ -121,6 +121,8 @@ namespace PolicyTracker.Device
                     text.Append(" [disabled]");
                 if (view is CompoundButton button)
                     text.Append(button.Checked ? " [checked]" : " [unchecked]");
+                if (view is ImageView image && image.ImageUri != null)
+                    text.Append(" [image " + image.ImageUri + "]");
                 text.AppendLine();
                 indent += "  ";
             }

@@ -8,7 +8,7 @@ namespace PolicyTracker.Server
 {
     public class User
     {
-        public string UniqueId, FirstName, LastName, MobileNo, EmailId, UserId, ReferralCode, ReferredBy, Otp;
+        public string UniqueId, FirstName, LastName, MobileNo, EmailId, UserId, Password, ReferralCode, ReferredBy, Otp;
         public bool Verified;
         public int Saving;
     }
@@ -40,14 +40,25 @@ namespace PolicyTracker.Server
                 return Users.First(u => u.Verified && u.MobileNo == MobileNo);
         }
 
-        // UserOperations 17 (PostSignUp): create the account, issue a 6-digit OTP.
+        /// <summary>The answer that signs a verified user in: the user's settings.</summary>
+        private static object Settings(User user)
+        {
+            return new
+            {
+                Lite = new { UserVerified = true, user.UniqueId, user.FirstName, user.LastName, user.MobileNo, user.EmailId, user.ReferralCode, user.Saving }
+            };
+        }
+
+        // UserOperations 17 (PostSignUp): create the account, issue a 6-digit OTP; a registered mobile with its
+        // user id and password signs in.
         [Request("UserOperations", 17)]
         private object SignUp(JObject Request)
         {
-            string mobile = Request.Value<string>("MobileNo"), userId = Request.Value<string>("UserId");
+            string mobile = Request.Value<string>("MobileNo"), userId = Request.Value<string>("UserId"), password = Request.Value<string>("UserPassword");
             Users.RemoveAll(u => !u.Verified && u.MobileNo == mobile);
-            if (Users.Any(u => u.MobileNo == mobile))
-                return Fail("This Mobile Number Is Already Registered.");
+            var known = Users.FirstOrDefault(u => u.MobileNo == mobile);
+            if (known != null)
+                return known.UserId == userId && known.Password == password ? Settings(known) : Fail("This Mobile Number Is Already Registered.");
             if (Users.Any(u => u.UserId == userId))
                 return Fail("This User Id Is Already Taken.");
             var user = new User
@@ -58,6 +69,7 @@ namespace PolicyTracker.Server
                 MobileNo = mobile,
                 EmailId = Request.Value<string>("EmailId"),
                 UserId = userId,
+                Password = password,
                 ReferralCode = "PTL" + mobile + Rng.Next(100, 1000),
                 ReferredBy = Request.Value<string>("ReferalCode"),
                 Otp = Rng.Next(0, 1000000).ToString("000000")
@@ -82,10 +94,7 @@ namespace PolicyTracker.Server
             var referrer = Users.FirstOrDefault(u => u.Verified && u.ReferralCode == user.ReferredBy);
             if (referrer != null)
                 AddReferral(referrer, user.FirstName + " " + user.LastName, ReferralPoints);
-            return new
-            {
-                Lite = new { UserVerified = true, user.UniqueId, user.FirstName, user.LastName, user.MobileNo, user.EmailId, user.ReferralCode, user.Saving }
-            };
+            return Settings(user);
         }
 
         // NotificationsOperations 1 (SendNotificationToReferrar): notify the user whose ReferralCode is given.

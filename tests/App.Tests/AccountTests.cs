@@ -53,7 +53,7 @@ namespace PolicyTracker.Tests
         /// balance last checked yesterday and the FAQ already seen.</summary>
         private static (Host, string) SignedIn(string mobile, int saving, bool known = true)
         {
-            var user = new User { UniqueId = Guid.NewGuid().ToString("N"), MobileNo = mobile, FirstName = "Ravi", Verified = true, Saving = saving };
+            var user = new User { UniqueId = Guid.NewGuid().ToString("N"), MobileNo = mobile, UserId = "asha" + mobile, Password = "secret1", Verified = true, Saving = saving };
             if (known)
             {
                 lock (Server.Gate)
@@ -207,7 +207,7 @@ namespace PolicyTracker.Tests
         }
 
         [Fact]
-        public void LogoutAsksThenClearsTheUserAndReturnsToTheStart()
+        public void LogoutAsksThenClearsTheUserAndTheUserSignsInAgain()
         {
             var (host, dataDir) = SignedIn("9000000006", 7);
             host.Tap("LogOutFromApp");
@@ -222,7 +222,15 @@ namespace PolicyTracker.Tests
             Assert.Equal(new[] { typeof(StartUp) }, host.Stack.Select(a => a.GetType()));
             Assert.Empty(App.UserUniqueId);
             Assert.Equal(0, App.CoinLeft);
-            Assert.IsType<StartUp>(Launch(dataDir).Top);
+            host = Launch(dataDir);
+            Assert.IsType<StartUp>(host.Top);
+
+            host.Tap("nextbtn");
+            Fill(host, "9000000006");
+            host.Tap("btnMoveRegister");
+            Assert.IsType<MainActivity>(host.Top);
+            Assert.Equal(7, App.CoinLeft);
+            host.Stop();
         }
 
         [Fact]

@@ -12,9 +12,21 @@ namespace Policy_Tracker_Lite.DatabaseHelper
             Connection.CreateTable<Wallet>();
         }
 
-        Wallet UserWallet => Connection.Find<Wallet>(1) ?? new Wallet { Id = 1 };
+        Wallet UserWallet
+        {
+            get
+            {
+                return Connection.Find<Wallet>(1) ?? new Wallet { Id = 1 };
+            }
+        }
 
-        public int Coins => UserWallet.Coins;
+        public int Coins
+        {
+            get
+            {
+                return UserWallet.Coins;
+            }
+        }
 
         public void SetCoins(int Coins)
         {

@@ -1,6 +1,5 @@
 using System.Linq;
 using Android.App;
-using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
