@@ -16,7 +16,6 @@ namespace Android.Graphics
 
         public enum CompressFormat
         {
-            Jpeg = 0,
             Png = 1,
         }
 

@@ -41,7 +41,6 @@ namespace Com.Theartofdev.Edmodo.Cropper
 
         public enum Guidelines
         {
-            Off = 0,
             On = 2,
         }
     }
