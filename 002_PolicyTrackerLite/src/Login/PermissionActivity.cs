@@ -1,6 +1,5 @@
 using System.Linq;
 using Android.App;
-using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
@@ -64,7 +63,7 @@ namespace Policy_Tracker_Lite.Login
 
         public void OpenSignUp()
         {
-            StartActivity(new Intent().SetClassName(this, "Policy_Tracker_Lite.Login.SignUpActivity"));
+            StartActivity(typeof(SignUpActivity));
             OverridePendingTransition(0, 0);
         }
 
