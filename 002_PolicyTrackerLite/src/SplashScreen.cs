@@ -1,5 +1,4 @@
 using Android.App;
-using Android.Content;
 using Android.OS;
 using Android.Support.V7.App;
 
@@ -19,7 +18,7 @@ namespace Policy_Tracker_Lite
             }
             else
             {
-                StartActivity(new Intent().SetClassName(this, "Policy_Tracker_Lite.MainActivity"));
+                StartActivity(typeof(MainActivity));
             }
             OverridePendingTransition(0, 0);
             Finish();
