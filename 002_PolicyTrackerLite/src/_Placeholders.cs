@@ -2,14 +2,6 @@
 // real classes, and this file is deleted at merge.
 using Android.App;
 
-namespace Policy_Tracker_Lite
-{
-    [Activity]
-    public class CommonActivity : Activity
-    {
-    }
-}
-
 namespace Policy_Tracker_Lite.Payment
 {
     [Activity]

@@ -1,9 +1,7 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Android.App;
-using Android.Content;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Webkit;
@@ -16,26 +14,29 @@ using Policy_Tracker_Lite.Search;
 using PolicyTracker.Server;
 using QuickType;
 using Xunit;
+using static PolicyTracker.Tests.StartTests;
 
 namespace PolicyTracker.Tests
 {
     /// <summary>Jobs A4-A8: the dashboard's request pages, on a signed-in user with the backend's seeded policies.</summary>
     public class PolicyTests
     {
-        private static readonly Backend Server = Backend.Start();
+        private static Backend Server => StartTests.Server;
 
-        /// <summary>A signed-in launch on a new data folder, then the request page opened as the dashboard opens it.</summary>
+        private static readonly string[] Cards = { "PolicyStatus", "RevivalQuote", "LoanSurrender", "ClaimStatus", "PremiumCertificate", "MultiPremiumCertificate" };
+
+        /// <summary>A signed-in user on a new data folder (FAQ seen, certificates available) taps the dashboard's card for the request page.</summary>
         private static Host Open(int Code)
         {
-            Environment.SetEnvironmentVariable("POLICY_TRACKER_BACKEND", Server.BaseUrl);
-            string Dir = Path.Combine(Path.GetTempPath(), "policy-tracker-test-" + Guid.NewGuid().ToString("N"));
-            Host.Launch(typeof(App).Assembly, Dir).Run(() => App.SetPreferences("UserUniqueId", "U-1"));
-            Host host = Host.Launch(typeof(App).Assembly, Dir);
-            host.Run(() =>
+            string Dir = NewDataDir();
+            Launch(Dir).Run(() =>
             {
-                App.OtherCodeReq = Code;
-                ((Context)host.Top ?? Application.Context).StartActivity(typeof(CommonActivity));
+                foreach (var (Key, Value) in new[] { ("UserUniqueId", "U-1"), ("IsFirstEverBuild", Xamarin.Essentials.AppInfo.BuildString), ("IsPdfAvailable", "1"), ("IsMultiPdfAvailable", "1") })
+                    App.SetPreferences(Key, Value);
             });
+            Host host = Launch(Dir);
+            host.Tap(Cards[Code - 1]);
+            Assert.IsType<CommonActivity>(host.Top);
             return host;
         }
 
@@ -146,7 +147,7 @@ namespace PolicyTracker.Tests
         [Fact]
         public void RevivalWithNothingDueAndWithSeveralDue()
         {
-            Open(2).Stop();
+            Launch(NewDataDir()).Stop();
             var Com = new DateTime(2020, 3, 1);
             // Next instalment on the 20th: nothing due, valid till the day before it.
             Assert.Equal("0*19-06-2024*0*0", SurrenderValues.GetRevialDetails("101", "M", "15/06/2024", "20/06/2024", 1000, Com, 4.5, 15));
@@ -159,7 +160,7 @@ namespace PolicyTracker.Tests
         [Fact]
         public void FullyPaidPolicyQuotesNothingDueAndCountsEveryInstalmentForItsLoan()
         {
-            Open(2).Stop();
+            Launch(NewDataDir()).Stop();
             TrackerPolicyAdapter.ShowStatus("A", "1980-01-01", "1", "101", "20", "20", "100000", "2004-01-10", "1000", "1045", "Yearly", "0001-01-01", "2023-01-10", "In Force", "", "", "", "", false);
             Assert.Equal("All Premiums Paid", Cell(App.HtmlSource, "Next Due"));
             Assert.Equal("\u20B90", Cell(App.HtmlSource, "Revival Amount"));
