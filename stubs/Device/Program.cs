@@ -3,9 +3,11 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Android.App;
 using Android.Views;
+using Android.Webkit;
 using Android.Widget;
 using Android.Support.V7.Widget;
 using Com.Theartofdev.Edmodo.Cropper;
@@ -107,6 +109,15 @@ namespace PolicyTracker.Device
             return text.ToString();
         }
 
+        /// <summary>A web page as the eye reads it: no head, a line per row, paragraph or heading, cells apart.</summary>
+        private static string PageText(string html)
+        {
+            string text = Regex.Replace(html, "<head.*?</head>", "", RegexOptions.Singleline);
+            text = Regex.Replace(text, "</(tr|p|h\\d)>", "\n");
+            text = Regex.Replace(Regex.Replace(text, "<[^>]+>", " "), "[ \t]+", " ");
+            return string.Join("\n", text.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0));
+        }
+
         /// <summary>One line per view that has an id or text: id, kind, text and its state.</summary>
         private static void Describe(Host host, View view, string indent, StringBuilder text)
         {
@@ -123,6 +134,8 @@ namespace PolicyTracker.Device
                     text.Append(button.Checked ? " [checked]" : " [unchecked]");
                 if (view is ImageView image && image.ImageUri != null)
                     text.Append(" [image " + image.ImageUri + "]");
+                if (view is WebView web && web.Data != null)
+                    text.Append(" page:\n" + indent + "  " + PageText(web.Data).Replace("\n", "\n" + indent + "  "));
                 text.AppendLine();
                 indent += "  ";
             }
