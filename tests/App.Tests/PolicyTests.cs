@@ -55,6 +55,8 @@ namespace PolicyTracker.Tests
 
         private static string Cell(string Html, string Label) => Regex.Match(Html, "<td>" + Label + "</td><td>(.*?)</td>").Groups[1].Value;
 
+        private static string[] Cells(string Html, params string[] Labels) => Labels.Select(x => Cell(Html, x)).ToArray();
+
         private static string Text(Host host, string Id) => ((TextView)host.Find(Id)).Text;
 
         private static Backend.SeedPolicy Seed(string PolicyNo) => Server.Policies.First(p => p.PolicyNo == PolicyNo);
@@ -73,7 +75,7 @@ namespace PolicyTracker.Tests
             host.Back();
             Request(host, "501000005");
             // Unit-linked: the ULIP page, 1520 whole units at NAV 18.42.
-            Assert.Equal(new[] { "Growth Fund", "1520", "18.42", "\u20B927998.4" }, new[] { "Fund", "Units", "NAV", "Fund Value" }.Select(x => Cell(Page(host), x)));
+            Assert.Equal(new[] { "Growth Fund", "1520", "18.42", "\u20B927998.4" }, Cells(Page(host), "Fund", "Units", "NAV", "Fund Value"));
             host.Back();
 
             host.Tap("SelectPolicy");
@@ -103,14 +105,12 @@ namespace PolicyTracker.Tests
             Request(host, "501000003");
             string Html = Page(host);
             // Monthly 850 lapsed two months ago: 3 due, late fee 850 x 9.5% x (2+1+0)/12, amount 3 x 850 x 1.045 + fee.
-            Assert.Equal("Lapsed", Cell(Html, "Status"));
-            Assert.Equal("3", Cell(Html, "Instalments Due"));
-            Assert.Equal("\u20B920", Cell(Html, "Late Fee"));
-            Assert.Equal("\u20B92685", Cell(Html, "Revival Amount"));
+            // Valid till the month's end, or the day before the next instalment falls due if sooner.
             var Today = DateTime.Today;
             var MonthEnd = new DateTime(Today.Year, Today.Month, DateTime.DaysInMonth(Today.Year, Today.Month));
             var NextDue = Seed("501000003").FupDate.AddMonths(3).AddDays(-1);
-            Assert.Equal((NextDue < MonthEnd ? NextDue : MonthEnd).ToString("dd'/'MM'/'yyyy"), Cell(Html, "Valid Till"));
+            Assert.Equal(new[] { "Lapsed", "3", "\u20B920", "\u20B92685", (NextDue < MonthEnd ? NextDue : MonthEnd).ToString("dd'/'MM'/'yyyy") },
+                Cells(Html, "Status", "Instalments Due", "Late Fee", "Revival Amount", "Valid Till"));
             host.Stop();
         }
 
@@ -119,13 +119,9 @@ namespace PolicyTracker.Tests
         {
             Host host = Open(3);
             Request(host, "501000002");
-            string Html = Page(host);
             // 32 quarterly of 60 paid (8 years) on 300 thousands: vested 40 x 8, paid-up 32/60, surrender 30%, loan 90%.
-            Assert.Equal("\u20B9 96000", Cell(Html, "Vested Bonus"));
-            Assert.Equal("\u20B9 160000", Cell(Html, "Paid-Up Value"));
-            Assert.Equal("\u20B9 76800", Cell(Html, "Surrender Value"));
-            Assert.Equal("\u20B9 69120", Cell(Html, "Loan Available"));
-            Assert.Equal("\u20B9 12000", Cell(Html, "Interim Bonus"));
+            Assert.Equal(new[] { "\u20B9 96000", "\u20B9 160000", "\u20B9 76800", "\u20B9 69120", "\u20B9 12000" },
+                Cells(Page(host), "Vested Bonus", "Paid-Up Value", "Surrender Value", "Loan Available", "Interim Bonus"));
             host.Stop();
         }
 
@@ -162,15 +158,11 @@ namespace PolicyTracker.Tests
         {
             Launch(NewDataDir()).Stop();
             TrackerPolicyAdapter.ShowStatus("A", "1980-01-01", "1", "101", "20", "20", "100000", "2004-01-10", "1000", "1045", "Yearly", "0001-01-01", "2023-01-10", "In Force", "", "", "", "", false);
-            Assert.Equal("All Premiums Paid", Cell(App.HtmlSource, "Next Due"));
-            Assert.Equal("\u20B90", Cell(App.HtmlSource, "Revival Amount"));
-            Assert.Equal("All Premiums Paid", Cell(App.HtmlSource, "Valid Till"));
+            Assert.Equal(new[] { "All Premiums Paid", "\u20B90", "All Premiums Paid" }, Cells(App.HtmlSource, "Next Due", "Revival Amount", "Valid Till"));
 
             TrackerPolicyAdapter.ShowStatus("A", "1980-01-01", "1", "101", "20", "20", "100000", "2004-01-10", "1000", "1045", "Yearly", "2024-01-10", "2023-01-10", "Fully Paid-Up", "", "", "", "", true);
             // All 20 counted: vested 100 x 45 x 20, paid-up the whole sum, surrender 30%, loan 90%.
-            Assert.Equal("\u20B9 90000", Cell(App.HtmlSource, "Vested Bonus"));
-            Assert.Equal("\u20B9 100000", Cell(App.HtmlSource, "Paid-Up Value"));
-            Assert.Equal("\u20B9 51300", Cell(App.HtmlSource, "Loan Available"));
+            Assert.Equal(new[] { "\u20B9 90000", "\u20B9 100000", "\u20B9 51300" }, Cells(App.HtmlSource, "Vested Bonus", "Paid-Up Value", "Loan Available"));
             Assert.Equal("All Premiums Paid", TrackerPolicyAdapter.PrepatePolicyData("", "", "", "", "", "", "", "", "", "", "", "0001-01-01", "").PolicyNextDue);
         }
 
