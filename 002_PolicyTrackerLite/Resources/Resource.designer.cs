@@ -21,20 +21,97 @@ namespace Policy_Tracker_Lite
 
         public partial class Id
         {
+            public const int AddToElseAccount = 0x7F0812C8;
+            public const int AddToMyAccount = 0x7F08A709;
+            public const int AmountSpent = 0x7F08BEAD;
+            public const int ApplyCoupon = 0x7F088A15;
+            public const int ApplyCouponProgress = 0x7F085F4C;
+            public const int ApplyPromo = 0x7F086ED7;
+            public const int BuyNow = 0x7F08B950;
+            public const int CalendarView = 0x7F08A401;
+            public const int CancelCoupon = 0x7F0870EC;
+            public const int ChkCustomRangeImage = 0x7F08499C;
+            public const int ChkCustomRangeProgress = 0x7F0832EE;
+            public const int ChkThisWeekImage = 0x7F082737;
+            public const int ChkThisWeekProgress = 0x7F08FDCF;
+            public const int ChkTodayImage = 0x7F08B175;
+            public const int ChkTodayProgress = 0x7F082A60;
+            public const int ChkYesterdayImage = 0x7F085CC5;
+            public const int ChkYesterdayProgress = 0x7F0828BD;
+            public const int CoinBalance = 0x7F08ED95;
+            public const int CoinCount = 0x7F08621C;
+            public const int CouponCode = 0x7F08E166;
+            public const int CouponDiscount = 0x7F080C6B;
+            public const int CouponProgress = 0x7F084A23;
+            public const int CouponRecyclerView = 0x7F081C31;
+            public const int CouponView = 0x7F087A70;
+            public const int CustomDateText = 0x7F08C448;
+            public const int DateHeader = 0x7F08AA37;
+            public const int DateRange = 0x7F080E01;
             public const int DialogMessage = 0x7F08776A;
             public const int DialogTitle = 0x7F0877B4;
+            public const int DownloadNow = 0x7F080E63;
+            public const int DownloadStatement = 0x7F08EC71;
+            public const int EarningProgress = 0x7F08E1FD;
+            public const int FriendPhone = 0x7F089BF5;
+            public const int FriendsId = 0x7F08416D;
+            public const int GetStarted = 0x7F085F16;
+            public const int GetStartedProgress = 0x7F082E64;
+            public const int HistoryAmount = 0x7F08DA7A;
+            public const int HistoryPolicy = 0x7F08AF2E;
+            public const int HistoryTime = 0x7F08FC99;
             public const int ICoinExtender = 0x7F0826A2;
+            public const int ImageChkCustomRange = 0x7F084D79;
+            public const int ImageChkThisWeek = 0x7F082B1D;
+            public const int ImageChkToday = 0x7F0864F4;
+            public const int ImageChkYesterday = 0x7F085C24;
+            public const int LinearChkCustomRange = 0x7F08F76E;
+            public const int LinearChkThisWeek = 0x7F08D9E1;
+            public const int LinearChkToday = 0x7F088815;
+            public const int LinearChkYesterday = 0x7F0863E1;
+            public const int MyCouponRecyclerView = 0x7F08D2A1;
+            public const int MyCouponText = 0x7F080248;
+            public const int OtherCouponText = 0x7F08600F;
+            public const int PayAmount = 0x7F08B4D2;
+            public const int PaymentProgress = 0x7F084119;
+            public const int PromoApplied = 0x7F08ED3C;
+            public const int RecyclerStatement = 0x7F089140;
+            public const int RedeemNow = 0x7F08C140;
+            public const int ReferralCount = 0x7F08255A;
             public const int SnackButton = 0x7F081C02;
             public const int SnackCancelButton = 0x7F085924;
+            public const int ThisWeekDate = 0x7F0806BB;
+            public const int Today = 0x7F0889C1;
+            public const int TodayDate = 0x7F08C72C;
+            public const int TotalCount = 0x7F088B50;
+            public const int TotalEarning = 0x7F0837D0;
+            public const int TotalPoint = 0x7F083C16;
+            public const int Yesterday = 0x7F08A895;
+            public const int YesterdayDate = 0x7F0852FA;
             public const int allowbtn = 0x7F0801A6;
+            public const int layout_tabs = 0x7F084AFA;
             public const int nextbtn = 0x7F080509;
+            public const int tab_view_pager = 0x7F0887B1;
+            public const int webView1 = 0x7F08EED1;
+            public const int webView_main = 0x7F08D716;
         }
 
         public partial class Layout
         {
+            public const int ApplyCoupon = 0x7F0B8A15;
+            public const int CouponRow = 0x7F0B62B3;
+            public const int HistoryDialog = 0x7F0B725A;
+            public const int HistoryRow = 0x7F0BF289;
             public const int IOSDialog = 0x7F0BFE6E;
+            public const int PaymentActivity = 0x7F0BBA05;
             public const int Permission = 0x7F0B917A;
+            public const int RedeemReferral = 0x7F0BFB4F;
+            public const int ReferalEarning = 0x7F0B6E5D;
             public const int Startup = 0x7F0B696A;
+            public const int ViewHistory = 0x7F0B43FA;
+            public const int activity_date_picker = 0x7F0B1F6F;
+            public const int activity_webview = 0x7F0B896D;
+            public const int layout_date_picker = 0x7F0B132B;
         }
 
         public partial class String
@@ -42,19 +119,39 @@ namespace Policy_Tracker_Lite
             public const int OkText = 0x7F0E88A3;
             public const int allow = 0x7F0E40E8;
             public const int app_name = 0x7F0E5BA6;
+            public const int apply = 0x7F0E8C1F;
+            public const int apply_promo = 0x7F0E4991;
+            public const int buy_now = 0x7F0EF657;
+            public const int cancel = 0x7F0EC572;
+            public const int coin_balance = 0x7F0E4E0F;
+            public const int coins_to_buy = 0x7F0E8B12;
+            public const int custom_range = 0x7F0EA220;
+            public const int date_range = 0x7F0EB2C5;
+            public const int download_now = 0x7F0ED992;
+            public const int download_statement = 0x7F0EEE95;
+            public const int earned_points = 0x7F0E0C27;
             public const int feature_unavail = 0x7F0E28E6;
             public const int log_out = 0x7F0E4442;
             public const int log_sure = 0x7F0E1A03;
+            public const int my_coupons = 0x7F0EBD34;
             public const int next = 0x7F0E103C;
             public const int no = 0x7F0E281F;
             public const int ok = 0x7F0EDD47;
             public const int ok_text = 0x7F0E3C2A;
+            public const int other_coupons = 0x7F0E8F74;
             public const int permission_denied = 0x7F0EF905;
             public const int permission_text = 0x7F0E3C67;
             public const int permission_title = 0x7F0E1518;
+            public const int points_to_redeem = 0x7F0E8DF6;
+            public const int redeem_now = 0x7F0E7307;
             public const int startup_text = 0x7F0E7DE1;
+            public const int this_week = 0x7F0EA5E6;
+            public const int to_friend_account = 0x7F0E387B;
+            public const int to_my_account = 0x7F0E18F5;
+            public const int today = 0x7F0EA6C5;
             public const int unavailable = 0x7F0ECBB5;
             public const int yes = 0x7F0E35A9;
+            public const int yesterday = 0x7F0E2A36;
         }
 
         public partial class Style

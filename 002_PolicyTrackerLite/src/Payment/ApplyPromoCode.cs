@@ -20,7 +20,6 @@ using Java.Util;
 using Android.Support.V4.Content;
 using Android.Util;
 using Policy_Tracker_Lite.Helper.JsonClass;
-using Policy_Tracker_Lite.AllActivity;
 using Policy_Tracker_Lite.OnlineClass;
 using Android.Graphics.Drawables;
 using RestSharp;

@@ -222,7 +222,7 @@ namespace Policy_Tracker_Lite.Payment
                 case Resource.Id.DateRange:
                     // Request code 2001 marks a range for the on-screen list; 2002 is the same
                     // picker opened from the download sheet. OnActivityResult tells them apart.
-                    StartActivityForResult(typeof(VerticalCalendarViewActivity), 2001);
+                    StartActivityForResult(typeof(CalendarViewActivity), 2001);
                     OverridePendingTransition(0, 0);
                     break;
                 case Resource.Id.DownloadStatement:
@@ -328,7 +328,7 @@ namespace Policy_Tracker_Lite.Payment
             {
                 // The choice becomes card 3 only when the picker returns Ok; cancelling leaves the
                 // previous selection.
-                StartActivityForResult(typeof(VerticalCalendarViewActivity), 2002);
+                StartActivityForResult(typeof(CalendarViewActivity), 2002);
                 OverridePendingTransition(0, 0);
             };
             //Button

@@ -42,7 +42,7 @@ namespace Android.Content
 
         public object GetSystemService(string name)
         {
-            return name == NotificationService ? Host.Current.NotificationManager : null;
+            return name == NotificationService ? Host.Current.NotificationManager : name == PrintService ? new Android.Print.PrintManager() : null;
         }
     }
 

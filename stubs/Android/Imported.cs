@@ -1,0 +1,42 @@
+// Stand-in for Mono.Android classes in namespaces the app imports without calling anything in them.
+namespace Android.Provider
+{
+    public sealed partial class Settings : Java.Lang.Object
+    {
+    }
+}
+
+namespace Android.Graphics.Drawables
+{
+    public abstract partial class Drawable : Java.Lang.Object
+    {
+    }
+}
+
+namespace Android.Graphics.Drawables.Shapes
+{
+    public abstract partial class Shape : Java.Lang.Object
+    {
+    }
+}
+
+namespace Android.Support.V4.Content
+{
+    public partial class ContextCompat : Java.Lang.Object
+    {
+    }
+}
+
+namespace Android.Support.V4.Content.Res
+{
+    public partial class ResourcesCompat : Java.Lang.Object
+    {
+    }
+}
+
+namespace Android.Util
+{
+    public partial interface IAttributeSet : Android.Runtime.IJavaObject
+    {
+    }
+}
