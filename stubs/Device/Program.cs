@@ -13,7 +13,7 @@ namespace PolicyTracker.Device
 {
     public static class Program
     {
-        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | back | screen | quit";
+        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | date ID yyyy-MM-dd | back | screen | quit";
         private static int ToastsShown;
         private static int ErrorsShown;
 
@@ -48,6 +48,9 @@ namespace PolicyTracker.Device
                             break;
                         case "row":
                             host.Row(words[1], int.Parse(words[2]));
+                            break;
+                        case "date":
+                            host.PickDate(words[1], DateTime.ParseExact(words[2], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
                             break;
                         case "back":
                             host.Back();

@@ -1,0 +1,317 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.App;
+using Android.Support.V7.Widget;
+using Android.Views;
+using Android.Widget;
+using Policy_Tracker_Lite;
+using Policy_Tracker_Lite.Payment;
+using Policy_Tracker_Lite.Payment.Referral;
+using PolicyTracker.Server;
+using Xunit;
+
+namespace PolicyTracker.Tests
+{
+    /// <summary>Jobs A9-A12: coins, promo codes, payment history, referral redeem, as a signed-in user.</summary>
+    public class PaymentTests
+    {
+        private static readonly Backend Server = Backend.Start();
+        private static readonly Random Rng = new Random();
+        private static readonly DateTime Today = DateTime.Today;
+
+        /// <summary>A user the backend knows and the app is signed in as; the app shows its first screen.</summary>
+        private static Host SignIn(out User user, int saving = 0)
+        {
+            user = NewUser(saving);
+            Environment.SetEnvironmentVariable("POLICY_TRACKER_BACKEND", Server.BaseUrl);
+            Host host = Host.Launch(typeof(App).Assembly, Path.Combine(Path.GetTempPath(), "policy-tracker-test-" + Guid.NewGuid().ToString("N")));
+            User me = user;
+            host.Run(() =>
+            {
+                App.SetPreferences("UserUniqueId", me.UniqueId);
+                App.SetPreferences("UserPhone", me.MobileNo);
+                App.SetPreferences("UserName", me.FirstName);
+            });
+            return host;
+        }
+
+        private static User NewUser(int saving = 0)
+        {
+            var user = new User { UniqueId = Guid.NewGuid().ToString("N"), FirstName = "Asha", LastName = "Rao",
+                MobileNo = "9" + Rng.Next(100000000, 999999999), Verified = true, Saving = saving };
+            lock (Server.Gate)
+                Server.Users.Add(user);
+            return user;
+        }
+
+        private static T Open<T>(Host host) where T : Activity
+        {
+            host.Run(() => Application.Context.StartActivity(typeof(T)));
+            return Assert.IsType<T>(host.Top);
+        }
+
+        private static string Text(Host host, string id) => ((TextView)host.Find(id)).Text;
+
+        private static ViewGroup[] Rows(Host host, string list)
+        {
+            var rows = (RecyclerView)host.Find(list);
+            return Enumerable.Range(0, rows.ChildCount).Select(i => (ViewGroup)rows.GetChildAt(i)).ToArray();
+        }
+
+        private static string DialogText(Host host) => Text(host, "DialogTitle") + ": " + Text(host, "DialogMessage");
+
+        private static void AssertNoCrash(Host host) => Assert.DoesNotContain(host.Errors, e => e.StartsWith("crash"));
+
+        [Fact]
+        public void A9CoinsScreenShowsTheBackendBalanceAndPricesTheCoins()
+        {
+            Host host = SignIn(out _, saving: 42);
+            Open<PaymentActivity>(host);
+
+            Assert.Equal("42", Text(host, "CoinBalance"));
+            Assert.False(host.Find("BuyNow").Enabled);
+            host.Type("CoinCount", "120");
+            Assert.Equal("Pay " + App.RupeeSymbol + "120.00", Text(host, "PayAmount"));
+            Assert.True(host.Find("BuyNow").Enabled);
+            AssertNoCrash(host);
+            host.Stop();
+        }
+
+        [Fact]
+        public void A10APickedCouponIsVerifiedAndReturnedToTheCoinsScreen()
+        {
+            Host host = SignIn(out User user);
+            Server.AddCoupon("GEN10", 10, null);
+            Open<PaymentActivity>(host);
+            host.Type("CoinCount", "200");
+
+            host.Tap("ApplyPromo");
+            Assert.IsType<ApplyPromoCode>(host.Top);
+            int general = Array.FindIndex(Rows(host, "CouponRecyclerView"), r => ((TextView)r.GetChildAt(0)).Text == "GEN10");
+            host.Row("CouponRecyclerView", general);
+            Assert.Equal("GEN10", Text(host, "CouponView"));
+            host.Tap("ApplyCoupon");
+
+            Assert.IsType<PaymentActivity>(host.Top);
+            Assert.Equal("GEN10", App.SelectedCoupon.Coupon.CouponCode);
+            Assert.Equal("GEN10: 10% Off", Text(host, "PromoApplied"));
+            Assert.Equal("Pay " + App.RupeeSymbol + "180.00", Text(host, "PayAmount"));
+            Assert.Contains(Server.Log, l => l.StartsWith("UserOperations 16 ") && l.Contains(user.UniqueId));
+            AssertNoCrash(host);
+            host.Stop();
+        }
+
+        [Fact]
+        public void CouponsAreSplitIntoMineAndGeneralAndAnotherUsersAreLeftOut()
+        {
+            Host host = SignIn(out User user);
+            User other = NewUser();
+            Server.AddCoupon("MINE" + user.MobileNo, 25, user.MobileNo);
+            Server.AddCoupon("THEIRS" + other.MobileNo, 30, other.MobileNo);
+            Server.AddCoupon("ALL5", 5, null);
+            Open<ApplyPromoCode>(host);
+
+            string[] Codes(string list) => Rows(host, list).Select(r => ((TextView)r.GetChildAt(0)).Text).ToArray();
+            Assert.Equal(new[] { "MINE" + user.MobileNo }, Codes("MyCouponRecyclerView"));
+            Assert.Contains("ALL5", Codes("CouponRecyclerView"));
+            Assert.DoesNotContain(Codes("CouponRecyclerView"), c => c.StartsWith("MINE") || c.StartsWith("THEIRS"));
+            Assert.Equal("25% Off", ((TextView)Rows(host, "MyCouponRecyclerView")[0].GetChildAt(1)).Text);
+            Assert.True(host.Find("MyCouponText").IsShown && host.Find("OtherCouponText").IsShown);
+            host.Stop();
+        }
+
+        [Fact]
+        public void ApplyWithNoCouponOrAnInvalidOneSaysSoAndStays()
+        {
+            Host host = SignIn(out _);
+            Open<ApplyPromoCode>(host);
+
+            host.Tap("ApplyCoupon");
+            Assert.Equal("No Coupon: No Coupon Has Been Selected To Apply.", DialogText(host));
+            host.Tap("SnackCancelButton");
+
+            host.Type("CouponView", "NOSUCHCODE");
+            host.Tap("ApplyCoupon");
+            Assert.Equal("Error: This Coupon Code Is Not Valid.", DialogText(host));
+            Assert.IsType<ApplyPromoCode>(host.Top);
+            Assert.True(host.Top.FindViewById(Policy_Tracker_Lite.Resource.Id.ApplyCoupon).IsShown);
+            host.Stop();
+        }
+
+        /// <summary>Payments of the user: two today, one yesterday, one 3 and one 4 days ago, one 8 days ago.</summary>
+        private static void SeedPayments(User user)
+        {
+            Server.AddPayment(user.MobileNo, "101", "Status", "", 100, Today.AddHours(9));
+            Server.AddPayment(user.MobileNo, "102", "Revival", "", 50, Today.AddHours(10));
+            Server.AddPayment(user.MobileNo, "103", "Loan", "", 75, Today.AddDays(-1).AddHours(11));
+            Server.AddPayment(user.MobileNo, "104", "Claim", "", 20, Today.AddDays(-3).AddHours(12));
+            Server.AddPayment(user.MobileNo, "105", "Claim", "", 30, Today.AddDays(-4).AddHours(12));
+            Server.AddPayment(user.MobileNo, "106", "Status", "", 5, Today.AddDays(-8).AddHours(8));
+        }
+
+        [Fact]
+        public void A11HistoryFiltersTodayAndYesterdayAndPrintsTheWeeksStatement()
+        {
+            Host host = SignIn(out User user);
+            SeedPayments(user);
+            Open<ViewHistory>(host);
+
+            Assert.Equal("2 Payments.", Text(host, "TotalCount"));
+            Assert.Equal("150", Text(host, "AmountSpent"));
+            host.Tap("Yesterday");
+            Assert.Equal("1 Payments.", Text(host, "TotalCount"));
+            Assert.Equal("75", Text(host, "AmountSpent"));
+
+            host.Tap("DownloadStatement");
+            host.Tap("LinearChkThisWeek");
+            host.Tap("DownloadNow");
+
+            string job = Today.AddDays(-7).ToString("yyyy-MM-dd") + Today.ToString("yyyy-MM-dd");
+            string printed = Assert.Single(host.Printed);
+            Assert.Equal(job + ": " + Path.Combine(host.DataDir, "files", user.MobileNo + "_" + job + ".pdf"), printed);
+            string statement = File.ReadAllText(printed.Substring(job.Length + 2));
+            Assert.Contains("Total (5 payments)</td><td>275</td>", statement);
+            Assert.Null(host.TopDialog);
+            AssertNoCrash(host);
+            host.Stop();
+        }
+
+        [Fact]
+        public void ARangePickedOnTheCalendarKeepsBothEnds()
+        {
+            Host host = SignIn(out User user);
+            SeedPayments(user);
+            Open<ViewHistory>(host);
+
+            host.Tap("DateRange");
+            Assert.IsType<CalendarViewActivity>(host.Top);
+            host.PickDate("CalendarView", Today.AddDays(-4));
+            Assert.Throws<InvalidOperationException>(() => host.PickDate("CalendarView", Today.AddDays(1)));
+            host.PickDate("CalendarView", Today.AddDays(-1));
+
+            Assert.IsType<ViewHistory>(host.Top);
+            Assert.Equal(Today.AddDays(-4).ToString("dd MMM") + " - " + Today.AddDays(-1).ToString("dd MMM"), Text(host, "DateRange"));
+            Assert.Equal("3 Payments.", Text(host, "TotalCount"));
+            Assert.Equal("125", Text(host, "AmountSpent"));
+            Assert.False(host.Find("DateRange").Enabled);
+            AssertNoCrash(host);
+            host.Stop();
+        }
+
+        [Fact]
+        public void OnlyTheFirstPaymentOfEachDayCarriesTheDayHeader()
+        {
+            Host host = SignIn(out User user);
+            SeedPayments(user);
+            var history = Open<ViewHistory>(host);
+            host.Run(() => history.ShowData(3, Today.AddDays(-8).ToString("yyyy-MM-dd"), Today.ToString("yyyy-MM-dd")));
+
+            string[] headers = Rows(host, "RecyclerStatement").Select(r => r.GetChildAt(0).IsShown ? ((TextView)r.GetChildAt(0)).Text : "").ToArray();
+            string Header(DateTime d) => d.ToString("dd") + App.GetDaySuffix(d.Day) + " " + d.ToString("MMMM") + " '" + d.ToString("yy");
+            Assert.Equal(new[] { Header(Today), "", Header(Today.AddDays(-1)), Header(Today.AddDays(-3)), Header(Today.AddDays(-4)), Header(Today.AddDays(-8)) }, headers);
+            host.Stop();
+        }
+
+        [Theory]
+        [InlineData(1, "st"), InlineData(2, "nd"), InlineData(3, "rd"), InlineData(4, "th"), InlineData(11, "th"), InlineData(12, "th")]
+        [InlineData(13, "th"), InlineData(21, "st"), InlineData(22, "nd"), InlineData(23, "rd"), InlineData(30, "th"), InlineData(31, "st")]
+        public void DaySuffixes(int day, string suffix)
+        {
+            Assert.Equal(suffix, App.GetDaySuffix(day));
+        }
+
+        [Fact]
+        public void DownloadWithoutDatesOrWithoutPaymentsToastsAndPrintsNothing()
+        {
+            Host host = SignIn(out User user);
+            Server.AddPayment(user.MobileNo, "201", "Status", "", 10, Today.AddDays(-1).AddHours(9));
+            Open<ViewHistory>(host);
+            host.Tap("DateRange");
+            host.PickDate("CalendarView", Today.AddDays(-2));
+            host.PickDate("CalendarView", Today.AddDays(-1));
+
+            host.Tap("DownloadStatement");
+            Assert.True(host.Find("ImageChkCustomRange").IsShown);
+            host.Tap("DownloadNow");
+            Assert.Equal("No Date Has Been Given.", host.Toasts.Last());
+
+            host.Tap("LinearChkToday");
+            host.Tap("DownloadNow");
+            Assert.Equal("No Records Founds Between Given Date Time.", host.Toasts.Last());
+            Assert.Empty(host.Printed);
+            AssertNoCrash(host);
+            host.Stop();
+        }
+
+        /// <summary>The referral page with 2 referrals worth 15 points, then its way into redeeming.</summary>
+        private static Host OpenRedeem(out User user, int saving = 0)
+        {
+            Host host = SignIn(out user, saving);
+            Server.AddReferral(user.MobileNo, "Ravi Kumar", 10);
+            Server.AddReferral(user.MobileNo, "Meena Shah", 5);
+            Open<ReferalEarning>(host);
+            Assert.Equal(App.RupeeSymbol + "15", Text(host, "TotalEarning"));
+            host.Tap("RedeemNow");
+            Assert.IsType<RedeemReferral>(host.Top);
+            Assert.Equal("15", Text(host, "TotalPoint"));
+            return host;
+        }
+
+        [Fact]
+        public void A12EarnedPointsRedeemToTheUsersOwnBalance()
+        {
+            Host host = OpenRedeem(out User user, saving: 40);
+
+            host.Tap("GetStarted");
+            Assert.Contains("In Your Policy Tracker - Lite Account", Text(host, "DialogMessage"));
+            host.Tap("SnackButton");
+
+            Assert.Equal("Payment Success: Your Payment Has Been Successfully Updated.\nNew Balance : 55", DialogText(host));
+            Assert.Equal(55, user.Saving);
+            Assert.All(Server.Referrals.Where(r => r.UniqueId == user.UniqueId), r => Assert.True(r.Redeemed));
+            host.Tap("SnackCancelButton");
+            Assert.Empty(host.Stack);
+            AssertNoCrash(host);
+            host.Stop();
+        }
+
+        [Fact]
+        public void PointsRedeemToAFriendsAccountByTheirNumber()
+        {
+            Host host = OpenRedeem(out User user, saving: 40);
+            User friend = NewUser(saving: 7);
+
+            host.Tap("AddToElseAccount");
+            host.Type("FriendPhone", friend.MobileNo);
+            host.Tap("GetStarted");
+            Assert.Contains("In " + friend.MobileNo + "'s Policy Tracker - Lite Account", Text(host, "DialogMessage"));
+            host.Tap("SnackButton");
+
+            Assert.Equal("Payment Success: " + App.RupeeSymbol + "15 Has Been Transfered To " + friend.MobileNo + "'s Account. A Message Has Also Been Sent To Them.", DialogText(host));
+            Assert.Equal(22, friend.Saving);
+            Assert.Equal(40, user.Saving);
+            AssertNoCrash(host);
+            host.Stop();
+        }
+
+        [Fact]
+        public void AFriendsNumberNeedsTenDigitsAndAnAccount()
+        {
+            Host host = OpenRedeem(out _);
+
+            host.Tap("AddToElseAccount");
+            Assert.False(host.Find("GetStarted").Enabled);
+            host.Type("FriendPhone", "987654321");
+            Assert.False(host.Find("GetStarted").Enabled);
+            host.Tap("AddToMyAccount");
+            host.Tap("AddToElseAccount");
+            Assert.False(host.Find("GetStarted").Enabled);
+
+            host.Type("FriendPhone", "1000000000");
+            host.Tap("GetStarted");
+            Assert.Equal("Error: No User With This Mobile Number.", DialogText(host));
+            host.Stop();
+        }
+    }
+}
