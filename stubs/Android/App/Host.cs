@@ -227,6 +227,13 @@ namespace Android.App
                 Activity previous = Top;
                 Stack.Add(activity);
                 activity.OnCreate(null);
+                if (type.GetCustomAttribute<Android.Runtime.RegisterAttribute>(false)?.DoNotGenerateAcw == true)
+                {
+                    // An activity bound from Java: its Java side's onCreate runs, and it closes once that has answered.
+                    IntPtr handle = activity.Handle;
+                    Android.Runtime.JNIEnv.CallVoidMethod(handle, Android.Runtime.JNIEnv.GetMethodID(Android.Runtime.JNIEnv.GetObjectClass(handle), "onCreate", "(Landroid/os/Bundle;)V"), new Android.Runtime.JValue(IntPtr.Zero));
+                    activity.Finish();
+                }
                 if (!activity.IsFinishing)
                 {
                     activity.OnStart();

@@ -19,8 +19,8 @@ namespace Android.Content.Res
         internal Resources(Assembly app)
         {
             App = app;
-            Type resource = app.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Id") != null);
-            foreach (Type kind in resource.GetNestedTypes())
+            Type resource = app.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType("Id") != null);
+            foreach (Type kind in resource?.GetNestedTypes() ?? Type.EmptyTypes)
             {
                 var ids = Ids[kind.Name] = new Dictionary<string, int>();
                 foreach (FieldInfo field in kind.GetFields(BindingFlags.Public | BindingFlags.Static))
@@ -31,7 +31,8 @@ namespace Android.Content.Res
                 foreach (XElement item in Load(name).Root.Elements().Where(e => e.Name == "string" || e.Name == "color"))
                     Values[Id(item.Name.LocalName, (string)item.Attribute("name"))] = item.Value;
             }
-            Manifest = Load("AndroidManifest.xml");
+            // A caller without resources of its own (the binding library's example) has no manifest.
+            Manifest = app.GetManifestResourceNames().Contains("AndroidManifest.xml") ? Load("AndroidManifest.xml") : null;
         }
 
         private XDocument Load(string name)
