@@ -64,7 +64,7 @@ namespace PolicyTracker.Tests
         private static void AssertNoCrash(Host host) => Assert.DoesNotContain(host.Errors, e => e.StartsWith("crash"));
 
         [Fact]
-        public void A9CoinsScreenShowsTheBackendBalanceAndPricesTheCoins()
+        public void A9CoinsScreenShowsTheBalanceAndAPurchaseEndsUnpaid()
         {
             Host host = SignIn(out _, saving: 42);
             Open<PaymentActivity>(host);
@@ -74,6 +74,13 @@ namespace PolicyTracker.Tests
             host.Type("CoinCount", "120");
             Assert.Equal("Pay " + App.RupeeSymbol + "120.00", Text(host, "PayAmount"));
             Assert.True(host.Find("BuyNow").Enabled);
+
+            host.Tap("BuyNow");
+            Assert.IsType<PaymentActivity>(host.Top);
+            Assert.Equal("Payment Failed: Payment not taken: stand-in gateway", DialogText(host));
+            host.Tap("SnackCancelButton");
+            Assert.Equal("42", Text(host, "CoinBalance"));
+            Assert.True(host.Find("BuyNow").IsShown);
             AssertNoCrash(host);
             host.Stop();
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using Android.App;
 using Android.Content;
@@ -5,6 +6,7 @@ using Android.OS;
 using Android.Support.V7.App;
 using Android.Views;
 using Android.Widget;
+using Com.Paytm.Pgsdk;
 using Newtonsoft.Json;
 using Policy_Tracker_Lite.Helper.JsonReponseClass;
 using Policy_Tracker_Lite.OnlineClass;
@@ -15,9 +17,13 @@ namespace Policy_Tracker_Lite.Payment
     /// The coin balance, and buying coins through the payment SDK, with a promo code taken off the price.
     /// </summary>
     [Activity(Label = "@string/app_name", Theme = "@style/MyTheme.NoActionBar")]
-    public class PaymentActivity : AppCompatActivity, View.IOnClickListener
+    public class PaymentActivity : AppCompatActivity, View.IOnClickListener, IPaytmPaymentTransactionCallback
     {
         public const int PromoCodeRequest = 1001;
+        /// <summary>
+        /// The app's merchant id with the payment SDK.
+        /// </summary>
+        public const string MerchantId = "POLICYTRACKERLITE";
         public TextView CoinBalance, PromoApplied, PayAmount;
         public EditText CoinCount;
         public Button ApplyPromo, BuyNow;
@@ -103,6 +109,57 @@ namespace Policy_Tracker_Lite.Payment
                 StartActivityForResult(typeof(ApplyPromoCode), PromoCodeRequest);
                 OverridePendingTransition(0, 0);
             }
+            else if (v.Id == Resource.Id.BuyNow)
+            {
+                StartPayment();
+            }
+        }
+
+        /// <summary>
+        /// Hands the order to the payment SDK's activity; its answer comes to this screen's callbacks.
+        /// </summary>
+        public void StartPayment()
+        {
+            BuyNow.Visibility = ViewStates.Gone;
+            PaymentProgress.Visibility = ViewStates.Visible;
+            var Order = new Bundle();
+            Order.PutString(PaytmConstants.MerchantId, MerchantId);
+            Order.PutString(PaytmConstants.OrderId, string.Format("{0}{1:yyyyMMddHHmmss}", App.UserPhone, DateTime.Now));
+            Order.PutString(PaytmConstants.TransactionAmount, Amount.ToString("0.00", CultureInfo.InvariantCulture));
+            SaveReferences.Instance.PaytmPaymentTransactionCallback = this;
+            StartActivity(new Intent(this, typeof(PaytmPGActivity)).PutExtra("Parameters", Order));
+        }
+
+        public void OnTransactionResponse(Bundle Response)
+        {
+            if (Response.GetString(PaytmConstants.Status) == "SUCCESS")
+            {
+                PaymentEnded("Payment Success", "Your Payment Has Been Received. Your Coins Will Be Added Shortly.");
+                LoadBalance();
+            }
+            else
+            {
+                PaymentEnded("Payment Failed", Response.GetString(PaytmConstants.ResponseMsg));
+            }
+        }
+
+        public void OnTransactionCancel(string Message, Bundle Response) => PaymentEnded("Payment Cancelled", Message);
+
+        public void NetworkNotAvailable() => PaymentEnded("Payment Failed", "No Internet Connection.");
+
+        public void ClientAuthenticationFailed(string Message) => PaymentEnded("Payment Failed", Message);
+
+        public void SomeUIErrorOccurred(string Message) => PaymentEnded("Payment Failed", Message);
+
+        public void OnErrorLoadingWebPage(int ErrorCode, string Message, string FailingUrl) => PaymentEnded("Payment Failed", Message);
+
+        public void OnBackPressedCancelTransaction() => PaymentEnded("Payment Cancelled", "The Payment Was Cancelled.");
+
+        public void PaymentEnded(string Title, string Message)
+        {
+            BuyNow.Visibility = ViewStates.Visible;
+            PaymentProgress.Visibility = ViewStates.Gone;
+            ShowSnack(Title, Message);
         }
 
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
