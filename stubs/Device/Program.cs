@@ -13,7 +13,7 @@ namespace PolicyTracker.Device
 {
     public static class Program
     {
-        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | date ID yyyy-MM-dd | back | screen | quit";
+        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | date ID yyyy-MM-dd | back | screen | quit\n  backend, for the signed-in user: coupon CODE PERCENT [mine] | payment POLICYNO TYPE AMOUNT DAYS-AGO";
         private static int ToastsShown;
         private static int ErrorsShown;
 
@@ -51,6 +51,14 @@ namespace PolicyTracker.Device
                             break;
                         case "date":
                             host.PickDate(words[1], DateTime.ParseExact(words[2], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
+                            break;
+                        case "coupon":
+                            string[] coupon = words[2].Split(' ');
+                            backend.AddCoupon(words[1], int.Parse(coupon[0]), coupon.Length > 1 && coupon[1] == "mine" ? Policy_Tracker_Lite.App.UserPhone : null);
+                            break;
+                        case "payment":
+                            string[] paid = words[2].Split(' ');
+                            backend.AddPayment(Policy_Tracker_Lite.App.UserPhone, words[1], paid[0], "", int.Parse(paid[1]), DateTime.Now.AddDays(-int.Parse(paid[2])));
                             break;
                         case "back":
                             host.Back();
