@@ -10,31 +10,36 @@ using Policy_Tracker_Lite.Payment;
 using Policy_Tracker_Lite.Payment.Referral;
 using PolicyTracker.Server;
 using Xunit;
+using static PolicyTracker.Tests.StartTests;
 
 namespace PolicyTracker.Tests
 {
     /// <summary>Jobs A9-A12: coins, promo codes, payment history, referral redeem, as a signed-in user.</summary>
     public class PaymentTests
     {
-        private static readonly Backend Server = Backend.Start();
+        private static Backend Server => StartTests.Server;
         private static readonly Random Rng = new Random();
         private static readonly DateTime Today = DateTime.Today;
 
-        /// <summary>A user the backend knows and the app is signed in as; the app shows its first screen.</summary>
-        private static Host SignIn(out User user, int saving = 0)
+        /// <summary>The app started from its launcher, signed in as the user (FAQ seen): the dashboard, and on it
+        /// the page named by openPage, if any.</summary>
+        private static Host SignIn(User user, string openPage = null)
         {
-            user = NewUser(saving);
-            Environment.SetEnvironmentVariable("POLICY_TRACKER_BACKEND", Server.BaseUrl);
-            Host host = Host.Launch(typeof(App).Assembly, Path.Combine(Path.GetTempPath(), "policy-tracker-test-" + Guid.NewGuid().ToString("N")));
-            User me = user;
-            host.Run(() =>
+            string dataDir = NewDataDir();
+            Launch(dataDir).Run(() =>
             {
-                App.SetPreferences("UserUniqueId", me.UniqueId);
-                App.SetPreferences("UserPhone", me.MobileNo);
-                App.SetPreferences("UserName", me.FirstName);
+                App.SetPreferences("UserUniqueId", user.UniqueId);
+                App.SetPreferences("UserPhone", user.MobileNo);
+                App.SetPreferences("UserName", user.FirstName);
+                App.SetPreferences("IsFirstEverBuild", Xamarin.Essentials.AppInfo.BuildString);
             });
+            App.OpenPageId = openPage;
+            Host host = Launch(dataDir);
+            Assert.IsType<MainActivity>(host.Stack[0]);
             return host;
         }
+
+        private static Host SignIn(out User user, int saving = 0) => SignIn(user = NewUser(saving));
 
         private static User NewUser(int saving = 0)
         {
@@ -67,7 +72,7 @@ namespace PolicyTracker.Tests
         public void A9CoinsScreenShowsTheBalanceAndAPurchaseEndsUnpaid()
         {
             Host host = SignIn(out _, saving: 42);
-            Open<PaymentActivity>(host);
+            host.Tap("ViewCoins");
 
             Assert.Equal("42", Text(host, "CoinBalance"));
             Assert.False(host.Find("BuyNow").Enabled);
@@ -162,7 +167,7 @@ namespace PolicyTracker.Tests
         {
             Host host = SignIn(out User user);
             SeedPayments(user);
-            Open<ViewHistory>(host);
+            host.Tap("ViewHistory");
 
             Assert.Equal("2 Payments.", Text(host, "TotalCount"));
             Assert.Equal("150", Text(host, "AmountSpent"));
@@ -251,13 +256,14 @@ namespace PolicyTracker.Tests
             host.Stop();
         }
 
-        /// <summary>The referral page with 2 referrals worth 15 points, then its way into redeeming.</summary>
+        /// <summary>The referral page, opened by the dashboard, with 2 referrals worth 15 points; then its way into redeeming.</summary>
         private static Host OpenRedeem(out User user, int saving = 0)
         {
-            Host host = SignIn(out user, saving);
+            user = NewUser(saving);
             Server.AddReferral(user.MobileNo, "Ravi Kumar", 10);
             Server.AddReferral(user.MobileNo, "Meena Shah", 5);
-            Open<ReferalEarning>(host);
+            Host host = SignIn(user, "Policy_Tracker_Lite.Payment.Referral.ReferalEarning");
+            Assert.IsType<ReferalEarning>(host.Top);
             Assert.Equal(App.RupeeSymbol + "15", Text(host, "TotalEarning"));
             host.Tap("RedeemNow");
             Assert.IsType<RedeemReferral>(host.Top);

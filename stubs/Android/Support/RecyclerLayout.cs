@@ -58,11 +58,3 @@ namespace Android.Graphics
         public int Bottom;
     }
 }
-
-namespace Android.Views
-{
-    public partial class View
-    {
-        public bool RequestFocus() => true;
-    }
-}
