@@ -71,10 +71,11 @@ namespace PolicyTracker.Tests
         [Fact]
         public void A9CoinsScreenShowsTheBalanceAndAPurchaseEndsUnpaid()
         {
-            Host host = SignIn(out _, saving: 42);
+            Host host = SignIn(out User user, saving: 42);
+            user.Saving = 60;
             host.Tap("ViewCoins");
 
-            Assert.Equal("42", Text(host, "CoinBalance"));
+            Assert.Equal("60", Text(host, "CoinBalance"));
             Assert.False(host.Find("BuyNow").Enabled);
             host.Type("CoinCount", "120");
             Assert.Equal("Pay " + App.RupeeSymbol + "120.00", Text(host, "PayAmount"));
@@ -84,8 +85,10 @@ namespace PolicyTracker.Tests
             Assert.IsType<PaymentActivity>(host.Top);
             Assert.Equal("Payment Failed: Payment not taken: stand-in gateway", DialogText(host));
             host.Tap("SnackCancelButton");
-            Assert.Equal("42", Text(host, "CoinBalance"));
+            Assert.Equal("60", Text(host, "CoinBalance"));
             Assert.True(host.Find("BuyNow").IsShown);
+            host.Back();
+            Assert.Equal("60", Text(host, "ICoinLeft"));
             AssertNoCrash(host);
             host.Stop();
         }

@@ -62,7 +62,7 @@ namespace Policy_Tracker_Lite.Payment
         }
 
         /// <summary>
-        /// The balance as the backend holds it (5), kept in the local database too.
+        /// The balance as the backend holds it (5), kept in the local database for the dashboard too.
         /// </summary>
         public async void LoadBalance()
         {
@@ -79,6 +79,7 @@ namespace Policy_Tracker_Lite.Payment
                 return;
             }
             App.Database.SetCoins(Response.Lite.Saving);
+            App.IsPaymentRefreshed = true;
             CoinBalance.Text = Response.Lite.Saving.ToString();
         }
 
