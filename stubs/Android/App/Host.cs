@@ -90,10 +90,18 @@ namespace Android.App
 
         internal bool OnUiThread => Thread.CurrentThread == UiThread;
 
+        /// <summary>Queues the action for the UI thread; once the phone is stopped, it is dropped.</summary>
         internal void Post(Action action)
         {
             Interlocked.Increment(ref Busy);
-            Queue.Add(action);
+            try
+            {
+                Queue.Add(action);
+            }
+            catch (InvalidOperationException)
+            {
+                Interlocked.Decrement(ref Busy);
+            }
         }
 
         internal void BeginWork() => Interlocked.Increment(ref Busy);
