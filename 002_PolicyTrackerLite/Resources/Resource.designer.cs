@@ -201,6 +201,7 @@ namespace Policy_Tracker_Lite
             public const int notifications = 0x7F0EB0D3;
             public const int ok = 0x7F0EDD47;
             public const int ok_text = 0x7F0E3C2A;
+            public const int onesignal_app_id = 0x7F0ED552;
             public const int other_coupons = 0x7F0E8F74;
             public const int password = 0x7F0E46D5;
             public const int permission_denied = 0x7F0EF905;

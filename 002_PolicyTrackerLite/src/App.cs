@@ -1,11 +1,31 @@
 using Android.App;
 using Android.Content;
+using Com.OneSignal;
+using Com.OneSignal.Abstractions;
 
 namespace Policy_Tracker_Lite
 {
     [Application]
     public partial class App : Application
     {
+        public override void OnCreate()
+        {
+            base.OnCreate();
+            OneSignal.Current.StartInit(GetString(Resource.String.onesignal_app_id)).HandleNotificationOpened(NotificationOpened).EndInit();
+        }
+
+        /// <summary>
+        /// A tapped push may name, under "OpenPageId", the page the dashboard opens next (MainActivity.OpenPage).
+        /// </summary>
+        private static void NotificationOpened(OSNotificationOpenedResult Result)
+        {
+            var Data = Result.notification.payload.additionalData;
+            if (Data != null && Data.TryGetValue("OpenPageId", out object PageId))
+            {
+                OpenPageId = PageId.ToString();
+            }
+        }
+
         private static ISharedPreferences Preferences
         {
             get

@@ -1,5 +1,6 @@
 // Stand-in for the phone's screen and finger: runs the backend stand-in and the app, prints the screen, takes commands from stdin or a file.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -15,7 +16,7 @@ namespace PolicyTracker.Device
 {
     public static class Program
     {
-        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | date ID yyyy-MM-dd | back | sms TEXT | image PATH | wait SECONDS | screen | quit\n  backend, for the signed-in user: coupon CODE PERCENT [mine] | payment POLICYNO TYPE AMOUNT DAYS-AGO";
+        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | date ID yyyy-MM-dd | back | sms TEXT | image PATH | push KEY VALUE | wait SECONDS | screen | quit\n  backend, for the signed-in user: coupon CODE PERCENT [mine] | payment POLICYNO TYPE AMOUNT DAYS-AGO";
         private static int ToastsShown;
         private static int ErrorsShown;
 
@@ -74,6 +75,9 @@ namespace PolicyTracker.Device
                             if (!File.Exists(path))
                                 throw new InvalidOperationException("no file " + path);
                             host.Run(() => cropper.Crop(path));
+                            break;
+                        case "push":
+                            Com.OneSignal.OneSignal.Current.Open(new Dictionary<string, object> { [words[1]] = words.Length > 2 ? words[2] : "" });
                             break;
                         case "wait":
                             Thread.Sleep((int)(double.Parse(words[1]) * 1000));

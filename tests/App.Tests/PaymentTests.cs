@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Android.App;
@@ -22,7 +23,7 @@ namespace PolicyTracker.Tests
         private static readonly DateTime Today = DateTime.Today;
 
         /// <summary>The app started from its launcher, signed in as the user (FAQ seen): the dashboard, and on it
-        /// the page named by openPage, if any.</summary>
+        /// then a tapped push that names openPage, if any.</summary>
         private static Host SignIn(User user, string openPage = null)
         {
             string dataDir = NewDataDir();
@@ -33,9 +34,10 @@ namespace PolicyTracker.Tests
                 App.SetPreferences("UserName", user.FirstName);
                 App.SetPreferences("IsFirstEverBuild", Xamarin.Essentials.AppInfo.BuildString);
             });
-            App.OpenPageId = openPage;
             Host host = Launch(dataDir);
             Assert.IsType<MainActivity>(host.Stack[0]);
+            if (openPage != null)
+                Com.OneSignal.OneSignal.Current.Open(new Dictionary<string, object> { ["OpenPageId"] = openPage });
             return host;
         }
 

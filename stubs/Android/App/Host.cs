@@ -216,7 +216,7 @@ namespace Android.App
                 Type type = intent.Component;
                 if (type == null || !typeof(Activity).IsAssignableFrom(type))
                 {
-                    Errors.Add("could not start activity " + (type?.FullName ?? intent.Action) + ": the app has no such activity");
+                    Errors.Add("could not start activity " + (type?.FullName ?? intent.Action + " " + intent.Data) + ": the app has no such activity");
                     return;
                 }
                 var activity = (Activity)Activator.CreateInstance(type);
