@@ -1,5 +1,6 @@
 // Stand-in for the phone's screen and finger: runs the backend stand-in and the app, prints the screen, takes commands from stdin or a file.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -17,7 +18,7 @@ namespace PolicyTracker.Device
 {
     public static class Program
     {
-        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | back | sms TEXT | image PATH | wait SECONDS | screen | quit";
+        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | date ID yyyy-MM-dd | back | sms TEXT | image PATH | push KEY VALUE | wait SECONDS | screen | quit\n  backend, for the signed-in user: coupon CODE PERCENT [mine] | payment POLICYNO TYPE AMOUNT DAYS-AGO";
         private static int ToastsShown;
         private static int ErrorsShown;
 
@@ -53,6 +54,17 @@ namespace PolicyTracker.Device
                         case "row":
                             host.Row(words[1], int.Parse(words[2]));
                             break;
+                        case "date":
+                            host.PickDate(words[1], DateTime.ParseExact(words[2], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
+                            break;
+                        case "coupon":
+                            string[] coupon = words[2].Split(' ');
+                            backend.AddCoupon(words[1], int.Parse(coupon[0]), coupon.Length > 1 && coupon[1] == "mine" ? Policy_Tracker_Lite.App.UserPhone : null);
+                            break;
+                        case "payment":
+                            string[] paid = words[2].Split(' ');
+                            backend.AddPayment(Policy_Tracker_Lite.App.UserPhone, words[1], paid[0], "", int.Parse(paid[1]), DateTime.Now.AddDays(-int.Parse(paid[2])));
+                            break;
                         case "back":
                             host.Back();
                             break;
@@ -65,6 +77,9 @@ namespace PolicyTracker.Device
                             if (!File.Exists(path))
                                 throw new InvalidOperationException("no file " + path);
                             host.Run(() => cropper.Crop(path));
+                            break;
+                        case "push":
+                            Com.OneSignal.OneSignal.Current.Open(new Dictionary<string, object> { [words[1]] = words.Length > 2 ? words[2] : "" });
                             break;
                         case "wait":
                             Thread.Sleep((int)(double.Parse(words[1]) * 1000));
@@ -134,8 +149,8 @@ namespace PolicyTracker.Device
                     text.Append(button.Checked ? " [checked]" : " [unchecked]");
                 if (view is ImageView image && image.ImageUri != null)
                     text.Append(" [image " + image.ImageUri + "]");
-                if (view is WebView web && web.Data != null)
-                    text.Append(" page:\n" + indent + "  " + PageText(web.Data).Replace("\n", "\n" + indent + "  "));
+                if (view is WebView web && web.Html != null)
+                    text.Append(" page:\n" + indent + "  " + PageText(web.Html).Replace("\n", "\n" + indent + "  "));
                 text.AppendLine();
                 indent += "  ";
             }

@@ -50,7 +50,7 @@ namespace PolicyTracker.Tests
         private static string Page(Host host)
         {
             Assert.IsType<InAppWebView>(host.Top);
-            return ((WebView)host.Find("StatusWebView")).Data;
+            return ((WebView)host.Find("StatusWebView")).Html;
         }
 
         private static string Cell(string Html, string Label) => Regex.Match(Html, "<td>" + Label + "</td><td>(.*?)</td>").Groups[1].Value;

@@ -90,10 +90,18 @@ namespace Android.App
 
         internal bool OnUiThread => Thread.CurrentThread == UiThread;
 
+        /// <summary>Queues the action for the UI thread; once the phone is stopped, it is dropped.</summary>
         internal void Post(Action action)
         {
             Interlocked.Increment(ref Busy);
-            Queue.Add(action);
+            try
+            {
+                Queue.Add(action);
+            }
+            catch (InvalidOperationException)
+            {
+                Interlocked.Decrement(ref Busy);
+            }
         }
 
         internal void BeginWork() => Interlocked.Increment(ref Busy);
@@ -208,7 +216,7 @@ namespace Android.App
                 Type type = intent.Component;
                 if (type == null || !typeof(Activity).IsAssignableFrom(type))
                 {
-                    Errors.Add("could not start activity " + (type?.FullName ?? intent.Action) + ": the app has no such activity");
+                    Errors.Add("could not start activity " + (type?.FullName ?? intent.Action + " " + intent.Data) + ": the app has no such activity");
                     return;
                 }
                 var activity = (Activity)Activator.CreateInstance(type);

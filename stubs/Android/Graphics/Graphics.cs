@@ -34,4 +34,8 @@ namespace Android.Graphics.Drawables
 
         public void SetColorFilter(Color color, PorterDuff.Mode mode) => ColorFilter = color;
     }
+
+    public partial class ColorDrawable : Drawable
+    {
+    }
 }

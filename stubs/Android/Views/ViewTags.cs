@@ -8,7 +8,7 @@ namespace Android.Views
     {
         private readonly Dictionary<int, object> Tags = new Dictionary<int, object>();
 
-        public Drawable Background { get; } = new Drawable();
+        public Drawable Background { get; } = new ColorDrawable();
 
         public void SetTag(int key, object tag) => Tags[key] = tag;
 
