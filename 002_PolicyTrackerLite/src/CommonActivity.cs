@@ -6,12 +6,14 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using Android.Print;
 using Android.Support.V7.App;
 using Android.Views;
 using Android.Widget;
 using Newtonsoft.Json;
 using Policy_Tracker_Lite.Helper.JsonClass;
 using Policy_Tracker_Lite.OnlineClass;
+using Policy_Tracker_Lite.Payment;
 using Policy_Tracker_Lite.Search;
 using static Policy_Tracker_Lite.OnlineClass.ObjectClass;
 
@@ -27,6 +29,8 @@ namespace Policy_Tracker_Lite
     public class CommonActivity : AppCompatActivity, View.IOnClickListener
     {
         const int PickPolicy = 3001;
+
+        const int PrintCertificate = 3002;
 
         const string NoServer = "Could Not Reach The Server, Try Again.";
 
@@ -77,6 +81,14 @@ namespace Policy_Tracker_Lite
             {
                 PolicyNumber.Text = string.Join(",", data.GetStringArrayListExtra("SelectedPolicy"));
             }
+            else if (resultCode == Result.Ok && requestCode == PrintCertificate)
+            {
+                // Printed as the payment statement is, from the adapter HtmlToPdf prepared.
+                PrintManager PM = (PrintManager)GetSystemService(Context.PrintService);
+                PrintAttributes.Builder Builder = new PrintAttributes.Builder();
+                Builder.SetMediaSize(PrintAttributes.MediaSize.UnknownLandscape);
+                PM.Print(App.InvoiceNo, App.IPrintAdapter, Builder.Build());
+            }
         }
 
         /// <summary>
@@ -100,6 +112,10 @@ namespace Policy_Tracker_Lite
             else if (App.OtherCodeReq == 4)
             {
                 await ShowClaims(PolicyNos[0]);
+            }
+            else
+            {
+                await ShowCertificate(PolicyNos);
             }
             SubmitRequest.Enabled = true;
             RequestProgress.Visibility = ViewStates.Gone;
@@ -151,6 +167,25 @@ namespace Policy_Tracker_Lite
                 Text.AppendFormat("\n{0} due {1}/{2}: {3}{4} paid on {5:dd'/'MM'/'yyyy} ({6})", Claim.ClaimType, Claim.ClaimDueMth, Claim.ClaimDueYr, App.RupeeSymbol, Claim.ClaimNetAmt, Claim.PaidDate, Claim.ClaimChqNo);
             }
             ResultText.Text = Text.ToString();
+        }
+
+        /// <summary>
+        /// The backend's premium certificate for the policies becomes a document in HtmlToPdf and is
+        /// printed when that returns; the backend gives nothing when it knows none of them.
+        /// </summary>
+        async Task ShowCertificate(string[] PolicyNos)
+        {
+            var Html = await PostPolicy(new CertificatePost { RequestId = 3, PolicyNos = PolicyNos });
+            if (string.IsNullOrEmpty(Html))
+            {
+                ResultText.Text = "No Certificate Found For The Given Policy No.";
+                return;
+            }
+            App.InvoiceNo = "Certificate_" + string.Join("_", PolicyNos);
+            App.InvoicePdfName = string.Format("{0}_{1}.pdf", App.UserPhone, App.InvoiceNo);
+            App.HtmlSource = Html;
+            StartActivityForResult(typeof(HtmlToPdf), PrintCertificate);
+            OverridePendingTransition(0, 0);
         }
     }
 }

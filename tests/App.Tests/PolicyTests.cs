@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Android.App;
@@ -137,6 +138,26 @@ namespace PolicyTracker.Tests
             Request(host, "501999999");
             Assert.Equal("No claim record found for this policy number.", Text(host, "ResultText"));
             Assert.IsType<CommonActivity>(host.Top);
+            host.Stop();
+        }
+
+        [Fact]
+        public void PremiumCertificatesArePrintedForOnePolicyAndForSeveral()
+        {
+            Host host = Open(5);
+            Request(host, "501000001 501000002");
+            Assert.Equal("Enter One Policy No.", host.Toasts.Last());
+            Request(host, "501000001");
+            host.Back();
+            host.Tap("MultiPremiumCertificate");
+            Request(host, "501000001,501000002");
+            Request(host, "501999999");
+            Assert.Equal("No Certificate Found For The Given Policy No.", Text(host, "ResultText"));
+
+            Assert.Equal(new[] { "Certificate_501000001", "Certificate_501000001_501000002" }, host.Printed.Select(x => x.Substring(0, x.IndexOf(':'))));
+            string Several = File.ReadAllText(host.Printed[1].Substring(host.Printed[1].IndexOf(": ") + 2));
+            Assert.Contains("<td>501000001</td><td>RAMESH KUMAR</td>", Several);
+            Assert.Contains("<td>501000002</td><td>SUNITA DEVI</td>", Several);
             host.Stop();
         }
 
