@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+using Policy_Tracker_Lite.Adapter;
 using Android.Support.V7.Widget;
 using Policy_Tracker_Lite.Helper.JsonClass;
 using Android.Graphics;
@@ -13,7 +14,9 @@ using Policy_Tracker_Lite.OnlineClass;
 using static Policy_Tracker_Lite.OnlineClass.ObjectClass;
 using System.Globalization;
 using Policy_Tracker_Lite.OnlineClass.PolicyHelper;
+using Android.Support.Design.Widget;
 using Android.Widget;
+using Android.Support.V4.Widget;
 using PolicyData = Policy_Tracker_Lite.OnlineClass.ObjectClass.PolicyData;
 
 namespace Policy_Tracker_Lite.Search
