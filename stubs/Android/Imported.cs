@@ -1,11 +1,4 @@
 // Stand-in for Mono.Android classes in namespaces the app imports without calling anything in them.
-namespace Android.Graphics.Drawables
-{
-    public abstract partial class Drawable : Java.Lang.Object
-    {
-    }
-}
-
 namespace Android.Graphics.Drawables.Shapes
 {
     public abstract partial class Shape : Java.Lang.Object

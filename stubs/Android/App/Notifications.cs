@@ -1,5 +1,4 @@
 // Stand-in for Mono.Android's notification channels, pending intents, activity options and build version, and the support library's NotificationCompat and ContextCompat.
-using System.Globalization;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
@@ -132,10 +131,6 @@ namespace Android.Support.V4.Content
     public partial class ContextCompat : Java.Lang.Object
     {
         /// <summary>The colour resource ("#RRGGBB" or "#AARRGGBB") as ARGB.</summary>
-        public static int GetColor(Context context, int id)
-        {
-            string hex = context.Resources.GetString(id).Substring(1);
-            return (int)uint.Parse(hex.Length == 6 ? "FF" + hex : hex, NumberStyles.HexNumber);
-        }
+        public static int GetColor(Context context, int id) => Android.Graphics.Color.ParseColor(context.Resources.GetString(id)).Argb;
     }
 }
