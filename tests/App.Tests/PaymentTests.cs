@@ -89,6 +89,11 @@ namespace PolicyTracker.Tests
             host.Tap("SnackCancelButton");
             Assert.Equal("60", Text(host, "CoinBalance"));
             Assert.True(host.Find("BuyNow").IsShown);
+
+            PaymentSdk.PaytmPGActivity.PayNextForTest();
+            host.Tap("BuyNow");
+            Assert.StartsWith("Payment Success: ", DialogText(host));
+            host.Tap("SnackCancelButton");
             host.Back();
             Assert.Equal("60", Text(host, "ICoinLeft"));
             AssertNoCrash(host);

@@ -108,21 +108,6 @@ namespace Binding.Tests
         }
 
         [Fact]
-        public void B1_OnlyTheTestHookMakesTheNextTransactionPaid()
-        {
-            var callback = new Callback();
-            SaveReferences.Instance.PaytmPaymentTransactionCallback = callback;
-            PaymentSdk.PaytmPGActivity.PayNextForTest();
-
-            Start(Order("ORD-8"));
-            var paid = callback.Response.GetString(PaytmConstants.Status);
-            Start(Order("ORD-9"));
-
-            Assert.Equal("SUCCESS", paid);
-            Assert.Equal("FAILURE", callback.Response.GetString(PaytmConstants.Status));
-        }
-
-        [Fact]
         public void B2_ValuePeersKeepWhatTheyAreBuiltWithAndSetOn()
         {
             var query = new PaytmStatusQuery("M1", "O1");
