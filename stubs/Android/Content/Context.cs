@@ -77,10 +77,6 @@ namespace Android.Content
 
         public Intent PutExtra(string name, string value) => Put(name, value);
 
-        public Intent PutExtra(string name, int value) => Put(name, value);
-
-        public Intent PutExtra(string name, bool value) => Put(name, value);
-
         public Intent PutExtra(string name, Bundle value) => Put(name, value);
 
         public Bundle GetBundleExtra(string name) => Extras.Values.TryGetValue(name, out object value) ? value as Bundle : null;
@@ -92,10 +88,6 @@ namespace Android.Content
         }
 
         public string GetStringExtra(string name) => Extras.GetString(name);
-
-        public int GetIntExtra(string name, int defaultValue) => Extras.Values.TryGetValue(name, out object value) ? (int)value : defaultValue;
-
-        public bool GetBooleanExtra(string name, bool defaultValue) => Extras.Values.TryGetValue(name, out object value) ? (bool)value : defaultValue;
     }
 }
 

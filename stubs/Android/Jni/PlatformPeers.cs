@@ -15,7 +15,6 @@ namespace Java.Lang
     {
         public Boolean(bool value) { JniVm.ObjectOf(this)["value"] = value; }
         internal Boolean(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-        public bool BooleanValue() { return JniVm.ObjectOf(this)["value"] as bool? ?? false; }
     }
 
     [Register("java/lang/Throwable", DoNotGenerateAcw = true)]
