@@ -9,56 +9,32 @@ namespace Android.Content
     public partial interface ISharedPreferences
     {
         string GetString(string key, string defValue);
-        int GetInt(string key, int defValue);
-        bool GetBoolean(string key, bool defValue);
-        bool Contains(string key);
         ISharedPreferencesEditor Edit();
     }
 
     public partial interface ISharedPreferencesEditor
     {
         ISharedPreferencesEditor PutString(string key, string value);
-        ISharedPreferencesEditor PutInt(string key, int value);
-        ISharedPreferencesEditor PutBoolean(string key, bool value);
         ISharedPreferencesEditor Remove(string key);
-        ISharedPreferencesEditor Clear();
         bool Commit();
-        void Apply();
     }
 
     internal sealed class SharedPreferences : ISharedPreferences
     {
         private readonly string File;
-        private readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+        private readonly Dictionary<string, string> Values = new Dictionary<string, string>();
 
         public SharedPreferences(string file)
         {
             File = file;
-            if (!System.IO.File.Exists(file))
-                return;
-            foreach (var pair in JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(System.IO.File.ReadAllText(file)))
-            {
-                JsonElement v = pair.Value;
-                Values[pair.Key] = v.ValueKind == JsonValueKind.String ? v.GetString() : v.ValueKind == JsonValueKind.Number ? v.GetInt32() : (object)v.GetBoolean();
-            }
+            if (System.IO.File.Exists(file))
+                Values = JsonSerializer.Deserialize<Dictionary<string, string>>(System.IO.File.ReadAllText(file));
         }
 
-        private T Get<T>(string key, T defValue)
+        public string GetString(string key, string defValue)
         {
             lock (Values)
-                return Values.TryGetValue(key, out object value) ? (T)value : defValue;
-        }
-
-        public string GetString(string key, string defValue) => Get(key, defValue);
-
-        public int GetInt(string key, int defValue) => Get(key, defValue);
-
-        public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
-
-        public bool Contains(string key)
-        {
-            lock (Values)
-                return Values.ContainsKey(key);
+                return Values.TryGetValue(key, out string value) ? value : defValue;
         }
 
         public ISharedPreferencesEditor Edit() => new Editor(this);
@@ -66,14 +42,14 @@ namespace Android.Content
         private sealed class Editor : ISharedPreferencesEditor
         {
             private readonly SharedPreferences Owner;
-            private readonly List<Action<Dictionary<string, object>>> Changes = new List<Action<Dictionary<string, object>>>();
+            private readonly List<Action<Dictionary<string, string>>> Changes = new List<Action<Dictionary<string, string>>>();
 
             public Editor(SharedPreferences owner)
             {
                 Owner = owner;
             }
 
-            private ISharedPreferencesEditor Change(Action<Dictionary<string, object>> change)
+            private ISharedPreferencesEditor Change(Action<Dictionary<string, string>> change)
             {
                 Changes.Add(change);
                 return this;
@@ -81,13 +57,7 @@ namespace Android.Content
 
             public ISharedPreferencesEditor PutString(string key, string value) => Change(v => v[key] = value);
 
-            public ISharedPreferencesEditor PutInt(string key, int value) => Change(v => v[key] = value);
-
-            public ISharedPreferencesEditor PutBoolean(string key, bool value) => Change(v => v[key] = value);
-
             public ISharedPreferencesEditor Remove(string key) => Change(v => v.Remove(key));
-
-            public ISharedPreferencesEditor Clear() => Change(v => v.Clear());
 
             public bool Commit()
             {
@@ -99,8 +69,6 @@ namespace Android.Content
                 }
                 return true;
             }
-
-            public void Apply() => Commit();
         }
     }
 }

@@ -339,7 +339,8 @@ namespace Java.Interop
             }
         }
 
-        static object Run(Func<object> f)
+        // Runs a reflective call, rethrowing what the called code threw rather than the reflection wrapper.
+        internal static object Run(Func<object> f)
         {
             try { return f(); }
             catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }

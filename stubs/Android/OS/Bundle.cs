@@ -18,8 +18,6 @@ namespace Android.OS
         public void PutString(string key, string value) => Values[key] = value;
 
         public string GetString(string key) => Values.TryGetValue(key, out object value) ? value as string : null;
-
-        public bool ContainsKey(string key) => Values.ContainsKey(key);
     }
 
     /// <summary>DoInBackground runs on a pool thread; OnPreExecute and OnPostExecute on the UI thread.</summary>

@@ -91,15 +91,7 @@ namespace Java.Lang
                     type = bound;
             }
             var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
-            try
-            {
-                return (T)Activator.CreateInstance(type, flags, null, new object[] { handle, transfer }, null);
-            }
-            catch (System.Reflection.TargetInvocationException e)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                throw;
-            }
+            return (T)JniVm.Run(() => Activator.CreateInstance(type, flags, null, new object[] { handle, transfer }, null));
         }
 
         static Type InvokerOf(Type iface)
