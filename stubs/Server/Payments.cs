@@ -99,7 +99,7 @@ namespace PolicyTracker.Server
         {
             var user = FindUser(Request);
             var coupon = Coupons.FirstOrDefault(c => string.Equals(c.Code, Request.Value<string>("UserCoupon"), StringComparison.OrdinalIgnoreCase));
-            string error = user == null ? "Your Login Has Expired. Please Login Again."
+            string error = user == null ? LoginExpired
                 : coupon == null ? "This Coupon Code Is Not Valid."
                 : coupon.UsedBy.Contains(user.UniqueId) ? "This Coupon Has Already Been Used."
                 : !string.IsNullOrEmpty(coupon.OnlyFor) && coupon.OnlyFor != user.UniqueId ? "This Coupon Is Not For Your Account." : null;
@@ -139,7 +139,7 @@ namespace PolicyTracker.Server
         {
             var user = FindUser(Request);
             if (user == null)
-                return Fail("Your Login Has Expired. Please Login Again.");
+                return Fail(LoginExpired);
             var target = Users.FirstOrDefault(u => u.Verified && u.UniqueId == Request.Value<string>("TransferInUniqueId"));
             if (target == null || (Request.Value<string>("TransferType") == "1") != (target == user))
                 return Fail("The Account To Transfer To Is Not Valid.");

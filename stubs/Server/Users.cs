@@ -20,6 +20,7 @@ namespace PolicyTracker.Server
         /// <summary>True: an OTP only goes to Log as an SMS; false: the sign-up answer carries it.</summary>
         public bool UseOtp;
         public int ReferralPoints = 10;
+        private const string LoginExpired = "Your Login Has Expired. Please Login Again.";
         private readonly Random Rng = new Random();
 
         private static object Fail(string Message, bool CreateNewAccount = false)
@@ -113,7 +114,7 @@ namespace PolicyTracker.Server
         private object Balance(JObject Request)
         {
             var user = FindUser(Request);
-            return user == null ? Fail("Your Login Has Expired. Please Login Again.") : new { Lite = new { user.Saving } };
+            return user == null ? Fail(LoginExpired) : new { Lite = new { user.Saving } };
         }
 
         // UserOperations 22 (PostReferral): find a user by MobileNo; Lite.UserId is that user's unique id.
