@@ -47,8 +47,6 @@ namespace PolicyTracker.Tests
                 host.Type(id, text);
         }
 
-        private static string Text(Host host, string id) => ((TextView)host.Find(id)).Text;
-
         /// <summary>A user (verified on the server, or unknown to it) signed in on a new data folder, with the
         /// balance last checked yesterday and the FAQ already seen.</summary>
         private static (Host, string) SignedIn(string mobile, int saving, bool known = true)
@@ -60,14 +58,9 @@ namespace PolicyTracker.Tests
                     Server.Users.Add(user);
             }
             string dataDir = NewDataDir();
-            Launch(dataDir).Run(() =>
-            {
-                App.SetPreferences("UserUniqueId", user.UniqueId);
-                App.SetPreferences("UserPhone", mobile);
-                App.SetPreferences("IsFirstEverBuild", Xamarin.Essentials.AppInfo.BuildString);
-                App.Database.SetNewPaymentVerificationDate(DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"));
-            });
-            return (Launch(dataDir), dataDir);
+            Host host = LaunchSignedIn(dataDir, user.UniqueId, mobile,
+                () => App.Database.SetNewPaymentVerificationDate(DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd")));
+            return (host, dataDir);
         }
 
         private static int BalanceRequests()

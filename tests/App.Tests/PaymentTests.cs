@@ -26,15 +26,7 @@ namespace PolicyTracker.Tests
         /// then a tapped push that names openPage, if any.</summary>
         private static Host SignIn(User user, string openPage = null)
         {
-            string dataDir = NewDataDir();
-            Launch(dataDir).Run(() =>
-            {
-                App.SetPreferences("UserUniqueId", user.UniqueId);
-                App.SetPreferences("UserPhone", user.MobileNo);
-                App.SetPreferences("UserName", user.FirstName);
-                App.SetPreferences("IsFirstEverBuild", Xamarin.Essentials.AppInfo.BuildString);
-            });
-            Host host = Launch(dataDir);
+            Host host = LaunchSignedIn(NewDataDir(), user.UniqueId, user.MobileNo, () => App.SetPreferences("UserName", user.FirstName));
             Assert.IsType<MainActivity>(host.Stack[0]);
             if (openPage != null)
                 Com.OneSignal.OneSignal.Current.Open(new Dictionary<string, object> { ["OpenPageId"] = openPage });
@@ -57,8 +49,6 @@ namespace PolicyTracker.Tests
             host.Run(() => Application.Context.StartActivity(typeof(T)));
             return Assert.IsType<T>(host.Top);
         }
-
-        private static string Text(Host host, string id) => ((TextView)host.Find(id)).Text;
 
         private static ViewGroup[] Rows(Host host, string list)
         {

@@ -29,13 +29,11 @@ namespace PolicyTracker.Tests
         /// <summary>A signed-in user on a new data folder (FAQ seen, certificates available) taps the dashboard's card for the request page.</summary>
         private static Host Open(int Code)
         {
-            string Dir = NewDataDir();
-            Launch(Dir).Run(() =>
+            Host host = LaunchSignedIn(NewDataDir(), "U-1", "", () =>
             {
-                foreach (var (Key, Value) in new[] { ("UserUniqueId", "U-1"), ("IsFirstEverBuild", Xamarin.Essentials.AppInfo.BuildString), ("IsPdfAvailable", "1"), ("IsMultiPdfAvailable", "1") })
-                    App.SetPreferences(Key, Value);
+                App.SetPreferences("IsPdfAvailable", "1");
+                App.SetPreferences("IsMultiPdfAvailable", "1");
             });
-            Host host = Launch(Dir);
             host.Tap(Cards[Code - 1]);
             Assert.IsType<CommonActivity>(host.Top);
             return host;
@@ -57,8 +55,6 @@ namespace PolicyTracker.Tests
         private static string Cell(string Html, string Label) => Regex.Match(Html, "<td>" + Label + "</td><td>(.*?)</td>").Groups[1].Value;
 
         private static string[] Cells(string Html, params string[] Labels) => Labels.Select(x => Cell(Html, x)).ToArray();
-
-        private static string Text(Host host, string Id) => ((TextView)host.Find(Id)).Text;
 
         private static Backend.SeedPolicy Seed(string PolicyNo) => Server.Policies.First(p => p.PolicyNo == PolicyNo);
 

@@ -24,6 +24,22 @@ namespace PolicyTracker.Tests
 
         internal static string NewDataDir() => Path.Combine(Path.GetTempPath(), "policy-tracker-test-" + Guid.NewGuid().ToString("N"));
 
+        /// <summary>The app launched again on the data folder after a first launch that signed the user in (this
+        /// build's FAQ seen) and ran the further set-up given, if any.</summary>
+        internal static Host LaunchSignedIn(string dataDir, string uniqueId, string phone, Action setUp = null)
+        {
+            Launch(dataDir).Run(() =>
+            {
+                App.SetPreferences("UserUniqueId", uniqueId);
+                App.SetPreferences("UserPhone", phone);
+                App.SetPreferences("IsFirstEverBuild", Xamarin.Essentials.AppInfo.BuildString);
+                setUp?.Invoke();
+            });
+            return Launch(dataDir);
+        }
+
+        internal static string Text(Host host, string id) => ((Android.Widget.TextView)host.Find(id)).Text;
+
         private static void AssertOpened(Host host, string activity)
         {
             Assert.True(host.Stack.Any(a => a.GetType().FullName == activity), activity + " was not opened; errors: " + string.Join("; ", host.Errors));
