@@ -86,6 +86,7 @@ namespace Policy_Tracker_Lite
             public const int MultiPremiumCertificate = 0x7F08C82F;
             public const int MyCouponRecyclerView = 0x7F08D2A1;
             public const int MyCouponText = 0x7F080248;
+            public const int MyReferralCode = 0x7F0897D2;
             public const int NotificationSwitch = 0x7F08FF7B;
             public const int OtherCouponText = 0x7F08600F;
             public const int PayAmount = 0x7F08B4D2;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Net.Mail;
 using Android.Content;
 using Android.Widget;
+using Com.OneSignal;
 using Newtonsoft.Json.Linq;
 using Policy_Tracker_Lite.Helper.JsonReponseClass;
 
@@ -21,9 +22,10 @@ namespace Policy_Tracker_Lite
         public const string GooglePlayUrl = "market://details?id={0}";
 
         /// <summary>
-        /// The settings WriteUserSettings writes and logging out clears.
+        /// The settings WriteUserSettings writes and logging out clears, with the user's referral code, which
+        /// is kept under the user's unique id.
         /// </summary>
-        static readonly string[] UserKeys = { "UserUniqueId", "UserPhone", "UserName", "UserEmail", "UserReferralCode" };
+        static readonly string[] UserKeys = { "UserUniqueId", "UserPhone", "UserName", "UserEmail" };
 
         /// <summary>
         /// The mobile number last typed on the sign-up form.
@@ -117,8 +119,8 @@ namespace Policy_Tracker_Lite
         public static void WriteUserSettings(LoginResponse Login)
         {
             var User = Login.Lite;
-            string[] Values = { User.UniqueId, User.MobileNo, User.FirstName + " " + User.LastName, User.EmailId, User.ReferralCode };
-            var Editor = Preferences.Edit();
+            string[] Values = { User.UniqueId, User.MobileNo, User.FirstName + " " + User.LastName, User.EmailId };
+            var Editor = Preferences.Edit().PutString(User.UniqueId, User.ReferralCode);
             for (int i = 0; i < UserKeys.Length; i++)
             {
                 Editor.PutString(UserKeys[i], Values[i]);
@@ -127,9 +129,13 @@ namespace Policy_Tracker_Lite
             Database.SetCoins(User.Saving);
         }
 
+        /// <summary>
+        /// Forgets the user's settings and profile picture.
+        /// </summary>
         public static void ClearUserSettings()
         {
-            var Editor = Preferences.Edit();
+            File.Delete(ProfileImagePath);
+            var Editor = Preferences.Edit().Remove(UserUniqueId);
             foreach (var Key in UserKeys)
             {
                 Editor.Remove(Key);
@@ -194,9 +200,13 @@ namespace Policy_Tracker_Lite
             }
         }
 
+        /// <summary>
+        /// Stores the switch and turns the push subscription on (1) or off (0) with it.
+        /// </summary>
         public static void SetNotification(int SwitchOn)
         {
             SetPreferences("AppNotification", SwitchOn.ToString());
+            OneSignal.Current.SetSubscription(SwitchOn == 1);
         }
 
         /// <summary>

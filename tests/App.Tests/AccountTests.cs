@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -186,6 +187,9 @@ namespace PolicyTracker.Tests
             Assert.False(((CompoundButton)host.Find("NotificationSwitch")).Checked);
             Assert.True(App.IsDarkTheme);
             Assert.False(App.IsAppNotifactionOn);
+            // Notifications off: a push does not reach the app.
+            Com.OneSignal.OneSignal.Current.Open(new Dictionary<string, object> { ["OpenPageId"] = "Policy_Tracker_Lite.AboutApplication" });
+            Assert.Equal(new[] { typeof(MainActivity) }, host.Stack.Select(a => a.GetType()));
             host.Stop();
         }
 
@@ -209,11 +213,13 @@ namespace PolicyTracker.Tests
             Assert.IsType<MainActivity>(host.Top);
             Assert.NotEmpty(App.UserUniqueId);
 
+            File.WriteAllText(App.ProfileImagePath, "picture");
             host.Tap("LogOutFromApp");
             host.Tap("SnackButton");
 
             Assert.Equal(new[] { typeof(StartUp) }, host.Stack.Select(a => a.GetType()));
             Assert.Empty(App.UserUniqueId);
+            Assert.False(File.Exists(App.ProfileImagePath));
             Assert.Equal(0, App.CoinLeft);
             host = Launch(dataDir);
             Assert.IsType<StartUp>(host.Top);

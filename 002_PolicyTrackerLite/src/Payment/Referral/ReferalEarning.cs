@@ -12,12 +12,12 @@ using Policy_Tracker_Lite.OnlineClass;
 namespace Policy_Tracker_Lite.Payment.Referral
 {
     /// <summary>
-    /// The points earned by friends who joined with the user's referral code, and the way to redeem them.
+    /// The user's referral code, the points earned by friends who joined with it, and the way to redeem them.
     /// </summary>
     [Activity(Label = "@string/app_name", Theme = "@style/DarkTheme.NoActionBar")]
     public class ReferalEarning : AppCompatActivity, View.IOnClickListener
     {
-        public TextView TotalEarning, ReferralCount;
+        public TextView MyReferralCode, TotalEarning, ReferralCount;
         public ProgressBar EarningProgress;
         public Button RedeemNow;
 
@@ -31,6 +31,8 @@ namespace Policy_Tracker_Lite.Payment.Referral
                 SetTheme(Resource.Style.AppTheme_NoActionBar);
 
             SetContentView(Resource.Layout.ReferalEarning);
+            MyReferralCode = FindViewById<TextView>(Resource.Id.MyReferralCode);
+            MyReferralCode.Text = string.Format("Your Referral Code: {0}", App.GetPrefrences(App.UserUniqueId));
             TotalEarning = FindViewById<TextView>(Resource.Id.TotalEarning);
             ReferralCount = FindViewById<TextView>(Resource.Id.ReferralCount);
             EarningProgress = FindViewById<ProgressBar>(Resource.Id.EarningProgress);
