@@ -11,7 +11,9 @@ using Android.Support.V7.App;
 using Android.Views;
 using Android.Widget;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Policy_Tracker_Lite.Helper.JsonClass;
+using Policy_Tracker_Lite.Helper.JsonReponseClass;
 using Policy_Tracker_Lite.OnlineClass;
 using Policy_Tracker_Lite.Payment;
 using Policy_Tracker_Lite.Search;
@@ -23,7 +25,7 @@ namespace Policy_Tracker_Lite
     /// The request page App.OtherCodeReq names: 1 policy status, 2 revival quote, 3 loan and surrender
     /// (each opens the policy's page in InAppWebView), 4 claim status (shown here), 5 premium certificate
     /// and 6 the certificate for several policies (printed). The policy number is typed, or picked from
-    /// the user's policies.
+    /// the user's policies. The backend charges the user's coins for each request that finds its policies.
     /// </summary>
     [Activity(Label = "@string/app_name", Theme = "@style/AppTheme.NoActionBar")]
     public class CommonActivity : AppCompatActivity, View.IOnClickListener
@@ -121,9 +123,27 @@ namespace Policy_Tracker_Lite
             RequestProgress.Visibility = ViewStates.Gone;
         }
 
-        static Task<string> PostPolicy(object Request)
+        Task<string> PostPolicy(PostCredits Request)
         {
+            Request.MobileNo = App.UserPhone;
+            Request.UserUniqueId = App.UserUniqueId;
+            Request.MachineId = App.MachineId(this);
             return NewWebClass.SimpleJsonPost(UrlHelper.PolicyOperations, JsonConvert.SerializeObject(Request));
+        }
+
+        /// <summary>
+        /// A charged answer's Lite carries the coins left, stored for the dashboard to show; with too few
+        /// coins it carries only the backend's error, which is returned.
+        /// </summary>
+        static string StoreCoinsLeft(string Json)
+        {
+            var Lite = App.IsValidJson(Json) ? JsonConvert.DeserializeObject<LoginResponse>(Json).Lite : null;
+            if (Lite != null && !Lite.Error)
+            {
+                App.Database.SetCoins(Lite.Saving);
+                App.IsUpdateMainDisplay = true;
+            }
+            return Lite?.ErrorMessage;
         }
 
         /// <summary>
@@ -136,11 +156,12 @@ namespace Policy_Tracker_Lite
             if (Policy == null)
             {
                 var Json = await PostPolicy(new PolicyPost { RequestId = 1, PolicyNo = PolicyNo });
+                var Error = StoreCoinsLeft(Json);
                 var Search = App.IsValidJson(Json) ? OtherPolicysearch.FromJson(Json) : null;
                 Policy = Search == null ? null : App.Database.AddServicingPolicy(Search);
                 if (Policy == null)
                 {
-                    ResultText.Text = Search?.ResultInfoList?.FirstOrDefault()?.ResultDesc ?? NoServer;
+                    ResultText.Text = Error ?? Search?.ResultInfoList?.FirstOrDefault()?.ResultDesc ?? NoServer;
                     return;
                 }
             }
@@ -156,9 +177,10 @@ namespace Policy_Tracker_Lite
                 return;
             }
             var Claims = OtherClaimStatus.FromJson(Json);
-            if (!string.IsNullOrEmpty(Claims.ErrorMessage))
+            var Error = StoreCoinsLeft(Json) ?? Claims.ErrorMessage;
+            if (!string.IsNullOrEmpty(Error))
             {
-                ResultText.Text = Claims.ErrorMessage;
+                ResultText.Text = Error;
                 return;
             }
             var Text = new StringBuilder(string.Format("Policy {0}, {1}: {2} Claim(s)", Claims.PolicyNumber, Claims.NameOfAssured, Claims.Count));
@@ -170,15 +192,17 @@ namespace Policy_Tracker_Lite
         }
 
         /// <summary>
-        /// The backend's premium certificate for the policies becomes a document in HtmlToPdf and is
-        /// printed when that returns; the backend gives nothing when it knows none of them.
+        /// The backend's premium certificate for the policies (its answer's Html) becomes a document in
+        /// HtmlToPdf and is printed when that returns; the backend gives nothing when it knows none of them.
         /// </summary>
         async Task ShowCertificate(string[] PolicyNos)
         {
-            var Html = await PostPolicy(new CertificatePost { RequestId = 3, PolicyNos = PolicyNos });
+            var Json = await PostPolicy(new CertificatePost { RequestId = 3, PolicyNos = PolicyNos });
+            var Error = StoreCoinsLeft(Json);
+            var Html = App.IsValidJson(Json) ? JObject.Parse(Json).Value<string>("Html") : null;
             if (string.IsNullOrEmpty(Html))
             {
-                ResultText.Text = "No Certificate Found For The Given Policy No.";
+                ResultText.Text = Error ?? "No Certificate Found For The Given Policy No.";
                 return;
             }
             App.InvoiceNo = "Certificate_" + string.Join("_", PolicyNos);

@@ -18,16 +18,20 @@ namespace PolicyTracker.Device
 {
     public static class Program
     {
-        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | date ID yyyy-MM-dd | back | sms TEXT | image PATH | push KEY VALUE | wait SECONDS | screen | quit\n  backend, for the signed-in user: coupon CODE PERCENT [mine] | payment POLICYNO TYPE AMOUNT DAYS-AGO";
+        private const string Help = "commands: tap ID | type ID TEXT | row LIST N | date ID yyyy-MM-dd | back | sms TEXT | image PATH | push KEY VALUE | wait SECONDS | screen | quit\n  backend: coupon CODE PERCENT [mine]";
         private static int ToastsShown;
         private static int ErrorsShown;
 
         public static int Main(string[] args)
         {
-            using Backend backend = Backend.Start();
+            string dataDir = Path.GetFullPath(Environment.GetEnvironmentVariable("POLICY_TRACKER_DATA")
+                ?? Path.Combine(Path.GetTempPath(), "policy-tracker-" + Guid.NewGuid().ToString("N")));
+            // The backend keeps its accounts beside the data folder, so a start on the same folder finds them again.
+            string backendFile = Path.TrimEndingDirectorySeparator(dataDir) + ".backend.json";
+            using Backend backend = Backend.Start(backendFile);
             Environment.SetEnvironmentVariable("POLICY_TRACKER_BACKEND", backend.BaseUrl);
-            Host host = Host.Launch(typeof(Policy_Tracker_Lite.App).Assembly);
-            Console.WriteLine("backend " + backend.BaseUrl + ", data folder " + host.DataDir);
+            Host host = Host.Launch(typeof(Policy_Tracker_Lite.App).Assembly, dataDir);
+            Console.WriteLine("backend " + backend.BaseUrl + ", data folder " + host.DataDir + ", backend's file " + backendFile);
             Console.WriteLine(Help);
             Console.Write(Screen(host));
             TextReader input = args.Length > 0 ? new StreamReader(args[0]) : Console.In;
@@ -60,10 +64,6 @@ namespace PolicyTracker.Device
                         case "coupon":
                             string[] coupon = words[2].Split(' ');
                             backend.AddCoupon(words[1], int.Parse(coupon[0]), coupon.Length > 1 && coupon[1] == "mine" ? Policy_Tracker_Lite.App.UserPhone : null);
-                            break;
-                        case "payment":
-                            string[] paid = words[2].Split(' ');
-                            backend.AddPayment(Policy_Tracker_Lite.App.UserPhone, words[1], paid[0], "", int.Parse(paid[1]), DateTime.Now.AddDays(-int.Parse(paid[2])));
                             break;
                         case "back":
                             host.Back();

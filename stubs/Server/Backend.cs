@@ -1,5 +1,6 @@
 // Stand-in for the app's backend (every URL in UrlHelper): a small working replacement that listens on
-// 127.0.0.1 only, keeps its state in memory and computes each answer from the request.
+// 127.0.0.1 only, keeps its state (the members marked [JsonProperty]) in memory, and in its own file when it is
+// started with one, and computes each answer from the request.
 // A URL's last path segment names the operation; the JSON body's RequestId names the request. Handlers
 // are the methods marked [Request] in the partial files beside this one.
 using System;
@@ -28,6 +29,7 @@ namespace PolicyTracker.Server
         }
     }
 
+    [JsonObject(MemberSerialization.OptIn)]
     public partial class Backend : IDisposable
     {
         private readonly HttpListener Listener = new HttpListener();
@@ -38,9 +40,14 @@ namespace PolicyTracker.Server
         /// <summary>Base address with a trailing slash, e.g. http://127.0.0.1:40123/</summary>
         public string BaseUrl { get; private set; }
 
-        public static Backend Start()
+        /// <summary>The file the state is read from at the start and written to on each change; null keeps it in memory only.</summary>
+        private string StateFile;
+
+        public static Backend Start(string StateFile = null)
         {
-            var backend = new Backend();
+            var backend = new Backend { StateFile = StateFile };
+            if (StateFile != null && File.Exists(StateFile))
+                JsonConvert.PopulateObject(File.ReadAllText(StateFile), backend, new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
             foreach (var method in typeof(Backend).GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
             {
                 var request = method.GetCustomAttribute<RequestAttribute>();
@@ -93,6 +100,7 @@ namespace PolicyTracker.Server
                     {
                         Log.Add(operation + " " + requestId + " " + body);
                         result = handler.Invoke(this, new object[] { request });
+                        Save();
                     }
                     answer = result as string ?? JsonConvert.SerializeObject(result);
                 }
@@ -112,6 +120,16 @@ namespace PolicyTracker.Server
             context.Response.ContentType = "application/json";
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
+        }
+
+        /// <summary>Writes the state to its file, if it has one.</summary>
+        public void Save()
+        {
+            lock (Gate)
+            {
+                if (StateFile != null)
+                    File.WriteAllText(StateFile, JsonConvert.SerializeObject(this, Formatting.Indented));
+            }
         }
 
         public void Dispose()

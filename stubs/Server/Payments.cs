@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Text;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace PolicyTracker.Server
@@ -33,9 +34,13 @@ namespace PolicyTracker.Server
 
     public partial class Backend
     {
+        [JsonProperty]
         public List<Payment> Payments = new List<Payment>();
+        [JsonProperty]
         public List<Coupon> Coupons = new List<Coupon>();
+        [JsonProperty]
         public List<Referral> Referrals = new List<Referral>();
+        [JsonProperty]
         private int LastId;
 
         private static string Day(DateTime When)
@@ -51,8 +56,13 @@ namespace PolicyTracker.Server
         public void AddPayment(string MobileNo, string PolicyNo, string PolicyType, string PolicyData, int Amount, DateTime When)
         {
             lock (Gate)
-                Payments.Add(new Payment { Id = (++LastId).ToString(), UniqueId = UserByMobile(MobileNo).UniqueId, PolicyNo = PolicyNo,
-                    PolicyType = PolicyType, PolicyData = PolicyData, Amount = Amount, When = When });
+                AddPayment(UserByMobile(MobileNo), PolicyNo, PolicyType, PolicyData, Amount, When);
+        }
+
+        private void AddPayment(User User, string PolicyNo, string PolicyType, string PolicyData, int Amount, DateTime When)
+        {
+            Payments.Add(new Payment { Id = (++LastId).ToString(), UniqueId = User.UniqueId, PolicyNo = PolicyNo,
+                PolicyType = PolicyType, PolicyData = PolicyData, Amount = Amount, When = When });
         }
 
         /// <summary>OnlyForMobile null makes a general coupon.</summary>
@@ -60,6 +70,7 @@ namespace PolicyTracker.Server
         {
             lock (Gate)
                 Coupons.Add(new Coupon { Code = Code, Discount = Discount, OnlyFor = OnlyForMobile == null ? null : UserByMobile(OnlyForMobile).UniqueId });
+            Save();
         }
 
         public void AddReferral(string MobileNo, string FriendName, int Points)

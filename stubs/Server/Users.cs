@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace PolicyTracker.Server
@@ -15,7 +16,9 @@ namespace PolicyTracker.Server
 
     public partial class Backend
     {
+        [JsonProperty]
         public List<User> Users = new List<User>();
+        [JsonProperty]
         public List<(string UniqueId, string Text)> Notifications = new List<(string, string)>();
         /// <summary>True: an OTP only goes to Log as an SMS; false: the sign-up answer carries it.</summary>
         public bool UseOtp;

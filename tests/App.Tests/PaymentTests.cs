@@ -7,6 +7,7 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using Policy_Tracker_Lite;
+using Policy_Tracker_Lite.Helper.JsonReponseClass;
 using Policy_Tracker_Lite.Payment;
 using Policy_Tracker_Lite.Payment.Referral;
 using PolicyTracker.Server;
@@ -19,14 +20,14 @@ namespace PolicyTracker.Tests
     public class PaymentTests
     {
         private static Backend Server => StartTests.Server;
-        private static readonly Random Rng = new Random();
         private static readonly DateTime Today = DateTime.Today;
 
-        /// <summary>The app started from its launcher, signed in as the user (FAQ seen): the dashboard, and on it
-        /// then a tapped push that names openPage, if any.</summary>
+        /// <summary>The app started from its launcher, signed in as the user (settings written as a verified login
+        /// writes them, FAQ seen): the dashboard, and on it then a tapped push that names openPage, if any.</summary>
         private static Host SignIn(User user, string openPage = null)
         {
-            Host host = LaunchSignedIn(NewDataDir(), user.UniqueId, user.MobileNo, () => App.SetPreferences("UserName", user.FirstName));
+            Host host = LaunchSignedIn(NewDataDir(), user.UniqueId, user.MobileNo, () => App.WriteUserSettings(new LoginResponse { Lite = new Lite
+                { UniqueId = user.UniqueId, MobileNo = user.MobileNo, FirstName = user.FirstName, LastName = user.LastName, ReferralCode = user.ReferralCode, Saving = user.Saving } }));
             Assert.IsType<MainActivity>(host.Stack[0]);
             if (openPage != null)
                 Com.OneSignal.OneSignal.Current.Open(new Dictionary<string, object> { ["OpenPageId"] = openPage });
@@ -34,15 +35,6 @@ namespace PolicyTracker.Tests
         }
 
         private static Host SignIn(out User user, int saving = 0) => SignIn(user = NewUser(saving));
-
-        private static User NewUser(int saving = 0)
-        {
-            var user = new User { UniqueId = Guid.NewGuid().ToString("N"), FirstName = "Asha", LastName = "Rao",
-                MobileNo = "9" + Rng.Next(100000000, 999999999), Verified = true, Saving = saving };
-            lock (Server.Gate)
-                Server.Users.Add(user);
-            return user;
-        }
 
         private static T Open<T>(Host host) where T : Activity
         {
@@ -264,6 +256,7 @@ namespace PolicyTracker.Tests
             Server.AddReferral(user.MobileNo, "Meena Shah", 5);
             Host host = SignIn(user, "Policy_Tracker_Lite.Payment.Referral.ReferalEarning");
             Assert.IsType<ReferalEarning>(host.Top);
+            Assert.Equal("Your Referral Code: " + user.ReferralCode, Text(host, "MyReferralCode"));
             Assert.Equal(App.RupeeSymbol + "15", Text(host, "TotalEarning"));
             host.Tap("RedeemNow");
             Assert.IsType<RedeemReferral>(host.Top);
@@ -282,6 +275,7 @@ namespace PolicyTracker.Tests
 
             Assert.Equal("Payment Success: Your Payment Has Been Successfully Updated.\nNew Balance : 55", DialogText(host));
             Assert.Equal(55, user.Saving);
+            Assert.Contains(Server.Log, l => l.StartsWith("UserOperations 23 ") && l.Contains("\"MyReferralCode\":\"" + user.ReferralCode + "\""));
             Assert.All(Server.Referrals.Where(r => r.UniqueId == user.UniqueId), r => Assert.True(r.Redeemed));
             host.Tap("SnackCancelButton");
             Assert.Empty(host.Stack);

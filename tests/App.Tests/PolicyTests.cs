@@ -19,17 +19,19 @@ using static PolicyTracker.Tests.StartTests;
 
 namespace PolicyTracker.Tests
 {
-    /// <summary>Jobs A4-A8: the dashboard's request pages, on a signed-in user with the backend's seeded policies.</summary>
+    /// <summary>Jobs A4-A8: the dashboard's request pages, on a signed-in user holding coins, with the backend's seeded policies.</summary>
     public class PolicyTests
     {
         private static Backend Server => StartTests.Server;
 
         private static readonly string[] Cards = { "PolicyStatus", "RevivalQuote", "LoanSurrender", "ClaimStatus", "PremiumCertificate", "MultiPremiumCertificate" };
 
-        /// <summary>A signed-in user on a new data folder (FAQ seen, certificates available) taps the dashboard's card for the request page.</summary>
-        private static Host Open(int Code)
+        /// <summary>The user (a new one with 100 coins if none is given), signed in on a new data folder (FAQ seen,
+        /// certificates available), taps the dashboard's card for the request page.</summary>
+        private static Host Open(int Code, User user = null)
         {
-            Host host = LaunchSignedIn(NewDataDir(), "U-1", "", () =>
+            user = user ?? NewUser(100);
+            Host host = LaunchSignedIn(NewDataDir(), user.UniqueId, user.MobileNo, () =>
             {
                 App.SetPreferences("IsPdfAvailable", "1");
                 App.SetPreferences("IsMultiPdfAvailable", "1");
@@ -96,6 +98,41 @@ namespace PolicyTracker.Tests
         }
 
         [Fact]
+        public void ALookupIsChargedToTheUsersCoinsShownOnTheDashboardAndListedInTheHistory()
+        {
+            User user = NewUser(25);
+            Host host = Open(2, user);
+            Request(host, "501000003");
+            host.Back();
+            // Stored on the phone now: it opens from there and costs nothing.
+            Request(host, "501000003");
+            host.Back();
+            host.Back();
+
+            Assert.IsType<MainActivity>(host.Top);
+            Assert.Equal("21", Text(host, "ICoinLeft"));
+            Assert.Equal(21, user.Saving);
+            host.Tap("ViewHistory");
+            Assert.Equal("1 Payments.", Text(host, "TotalCount"));
+            Assert.Equal("501000003 (Policy Search)", Text(host, "HistoryPolicy"));
+            Assert.Equal("\u20B94", Text(host, "HistoryAmount"));
+            host.Stop();
+        }
+
+        [Fact]
+        public void AUserWithTooFewCoinsGetsTheBackendsMessageAndIsNotCharged()
+        {
+            User user = NewUser(2);
+            Host host = Open(4, user);
+            Request(host, "501000002");
+
+            Assert.Equal("You Need 3 Coins For This And Have 2.", Text(host, "ResultText"));
+            Assert.Equal(2, user.Saving);
+            Assert.DoesNotContain(Server.Payments, p => p.UniqueId == user.UniqueId);
+            host.Stop();
+        }
+
+        [Fact]
         public void RevivalQuoteOfALapsedPolicyCountsItsInstalmentsLateFeeAndValidity()
         {
             Host host = Open(2);
@@ -125,15 +162,18 @@ namespace PolicyTracker.Tests
         [Fact]
         public void ClaimStatusListsTheClaimsAndShowsTheBackendsErrorForAnUnknownNumber()
         {
-            Host host = Open(4);
+            User user = NewUser(100);
+            Host host = Open(4, user);
             Request(host, "501000002");
             var Due = Seed("501000002").Com.AddYears(5);
-            Assert.Equal("Policy 501000002, SUNITA DEVI: 1 Claim(s)\nSurvival Benefit due " + Due.ToString("MM'/'yyyy") + ": \u20B945000 paid on "
+            // 15% of 300 thousands, less the policy's deduction of 250.
+            Assert.Equal("Policy 501000002, SUNITA DEVI: 1 Claim(s)\nSurvival Benefit due " + Due.ToString("MM'/'yyyy") + ": \u20B944750 paid on "
                 + Due.ToString("dd'/'MM'/'yyyy") + " (NEFT" + Due.ToString("yyyyMMdd") + ")", Text(host, "ResultText"));
 
             Request(host, "501999999");
             Assert.Equal("No claim record found for this policy number.", Text(host, "ResultText"));
             Assert.IsType<CommonActivity>(host.Top);
+            Assert.Equal(97, user.Saving);
             host.Stop();
         }
 

@@ -22,6 +22,18 @@ namespace PolicyTracker.Tests
             return Host.Launch(typeof(App).Assembly, dataDir);
         }
 
+        private static readonly Random Rng = new Random();
+
+        /// <summary>A verified user of the backend with a new mobile number and the coins given.</summary>
+        internal static User NewUser(int saving = 0)
+        {
+            var user = new User { UniqueId = Guid.NewGuid().ToString("N"), FirstName = "Asha", LastName = "Rao",
+                MobileNo = "9" + Rng.Next(100000000, 999999999), Verified = true, Saving = saving, ReferralCode = "PTL" + Rng.Next() };
+            lock (Server.Gate)
+                Server.Users.Add(user);
+            return user;
+        }
+
         internal static string NewDataDir() => Path.Combine(Path.GetTempPath(), "policy-tracker-test-" + Guid.NewGuid().ToString("N"));
 
         /// <summary>The app launched again on the data folder after a first launch that signed the user in (this

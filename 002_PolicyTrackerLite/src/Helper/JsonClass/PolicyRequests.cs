@@ -1,11 +1,11 @@
 namespace Policy_Tracker_Lite.Helper.JsonClass
 {
     /// <summary>
-    /// Posted to UrlHelper.PolicyOperations: RequestId 1 searches the policy, 2 asks its claim status.
+    /// Posted to UrlHelper.PolicyOperations for the signed-in user: RequestId 1 searches the policy, 2 asks
+    /// its claim status.
     /// </summary>
-    public class PolicyPost
+    public class PolicyPost : PostCredits
     {
-        public int RequestId { get; set; }
         public string PolicyNo { get; set; }
     }
 
@@ -13,9 +13,8 @@ namespace Policy_Tracker_Lite.Helper.JsonClass
     /// Posted to UrlHelper.PolicyOperations with RequestId 3 for the premium certificate (HTML) of the
     /// policies for the current financial year.
     /// </summary>
-    public class CertificatePost
+    public class CertificatePost : PostCredits
     {
-        public int RequestId { get; set; }
         public string[] PolicyNos { get; set; }
     }
 }
