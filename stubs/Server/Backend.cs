@@ -40,7 +40,7 @@ namespace PolicyTracker.Server
         /// <summary>Base address with a trailing slash, e.g. http://127.0.0.1:40123/</summary>
         public string BaseUrl { get; private set; }
 
-        /// <summary>The file the state is read from at the start and written to on each change; null keeps it in memory only.</summary>
+        /// <summary>The file the state is read from at the start and written to after each request and device command; null keeps it in memory only.</summary>
         private string StateFile;
 
         public static Backend Start(string StateFile = null)
@@ -123,7 +123,7 @@ namespace PolicyTracker.Server
         }
 
         /// <summary>Writes the state to its file, if it has one.</summary>
-        public void Save()
+        private void Save()
         {
             lock (Gate)
             {
