@@ -24,8 +24,7 @@ namespace PolicyTracker.Device
 
         public static int Main(string[] args)
         {
-            string dataDir = Path.GetFullPath(Environment.GetEnvironmentVariable("POLICY_TRACKER_DATA")
-                ?? Path.Combine(Path.GetTempPath(), "policy-tracker-" + Guid.NewGuid().ToString("N")));
+            string dataDir = Path.GetFullPath(Host.DataFolder());
             // The backend keeps its accounts beside the data folder, so a start on the same folder finds them again.
             string backendFile = Path.TrimEndingDirectorySeparator(dataDir) + ".backend.json";
             using Backend backend = Backend.Start(backendFile);

@@ -44,14 +44,18 @@ namespace Android.App
             UiThread.Start();
         }
 
-        /// <summary>Starts the app: its [Application] class, then its MainLauncher activity. The data
-        /// folder is the given one, else POLICY_TRACKER_DATA, else a new temp folder.</summary>
+        /// <summary>The data folder a launch uses: the given one, else POLICY_TRACKER_DATA, else a new temp folder.</summary>
+        public static string DataFolder(string dataDir = null)
+        {
+            return dataDir ?? Environment.GetEnvironmentVariable("POLICY_TRACKER_DATA")
+                ?? Path.Combine(Path.GetTempPath(), "policy-tracker-" + Guid.NewGuid().ToString("N"));
+        }
+
+        /// <summary>Starts the app: its [Application] class, then its MainLauncher activity, on the DataFolder.</summary>
         public static Host Launch(Assembly app, string dataDir = null)
         {
             Current?.Stop();
-            dataDir = dataDir ?? Environment.GetEnvironmentVariable("POLICY_TRACKER_DATA")
-                ?? Path.Combine(Path.GetTempPath(), "policy-tracker-" + Guid.NewGuid().ToString("N"));
-            var host = Current = new Host(app, dataDir);
+            var host = Current = new Host(app, DataFolder(dataDir));
             host.Run(() =>
             {
                 Type type = app.GetTypes().FirstOrDefault(t => t.IsDefined(typeof(ApplicationAttribute)));
