@@ -65,6 +65,14 @@ namespace Policy_Tracker_Lite.Payment
             public TabLayout TabsLayout;
 
 
+            /// <summary>
+            /// The fragment manager uses this one when it restores the picker; the tab layout is
+            /// then found on the activity.
+            /// </summary>
+            public StartDateFragmentPicker() : this(null)
+            {
+            }
+
             public StartDateFragmentPicker(TabLayout TabsLayout)
             {
                 this.TabsLayout = TabsLayout;
@@ -103,7 +111,7 @@ namespace Policy_Tracker_Lite.Payment
                 App.StartDateByPicker = string.Format("{0}-{1}-{2}", year.ToString(), (month + 1).ToString("00"), dayOfMonth.ToString("00"));
                 // Picking a start date moves the user straight to the End Date tab, which is tab
                 // index 1.
-                TabLayout.Tab tab = TabsLayout.GetTabAt(1);
+                TabLayout.Tab tab = (TabsLayout ?? Activity.FindViewById<TabLayout>(Resource.Id.layout_tabs)).GetTabAt(1);
                 tab.Select();
             }
 
@@ -113,6 +121,14 @@ namespace Policy_Tracker_Lite.Payment
         {
             public CalendarView MyCalender;
             public IOnDateSelected Listner;
+
+            /// <summary>
+            /// The fragment manager uses this one when it restores the picker; the activity then
+            /// hears the dates.
+            /// </summary>
+            public EndDateFragmentPicker() : this(null)
+            {
+            }
 
             public EndDateFragmentPicker(IOnDateSelected Listner)
             {
@@ -156,7 +172,7 @@ namespace Policy_Tracker_Lite.Payment
                 }
                 // Choosing an end date ends the whole picker; the start date is not checked
                 // against the end, so a start after the end is passed through unchanged.
-                Listner.OnDateSelected(App.StartDateByPicker, endDate, DateRange);
+                (Listner ?? (IOnDateSelected)Activity).OnDateSelected(App.StartDateByPicker, endDate, DateRange);
             }
         }
     }

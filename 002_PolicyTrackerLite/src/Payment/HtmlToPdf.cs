@@ -46,15 +46,30 @@ namespace Policy_Tracker_Lite.Payment
             wbSettings.LoadsImagesAutomatically = true;
             // The HTML is loaded from the shared App state with no base URL, so relative links and
             // images in it have nothing to resolve against.
+            WebView.SetWebViewClient(new PrintWhenLoaded(this));
             WebView.LoadDataWithBaseURL(null, App.HtmlSource, "text/html", "UTF-8", null);
+        }
 
-            // Print WebView
-            App.IPrintAdapter = WebView.CreatePrintDocumentAdapter(App.InvoicePdfName);
-            // The activity closes right after creating the adapter, without waiting for the page
-            // to finish loading.
-            SetResult(Result.Ok);
-            Finish();
-            OverridePendingTransition(0, 0);
+        /// <summary>
+        /// Takes the print adapter once the page has finished loading, then closes the activity.
+        /// </summary>
+        public class PrintWhenLoaded : WebViewClient
+        {
+            public HtmlToPdf Page;
+
+            public PrintWhenLoaded(HtmlToPdf Page)
+            {
+                this.Page = Page;
+            }
+
+            public override void OnPageFinished(WebView View, string Url)
+            {
+                // Print WebView
+                App.IPrintAdapter = View.CreatePrintDocumentAdapter(App.InvoicePdfName);
+                Page.SetResult(Result.Ok);
+                Page.Finish();
+                Page.OverridePendingTransition(0, 0);
+            }
         }
     }
 }

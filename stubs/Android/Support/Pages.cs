@@ -15,6 +15,8 @@ namespace Android.Support.V4.App
 
         public Android.Views.View View { get; internal set; }
 
+        public FragmentActivity Activity { get; internal set; }
+
         public virtual void OnCreate(Bundle savedInstanceState)
         {
         }
@@ -45,6 +47,7 @@ namespace Android.Support.V4.App
             Fragment fragment = GetItem(position);
             if (fragment.View == null)
             {
+                fragment.Activity = container.Context as FragmentActivity;
                 fragment.OnCreate(null);
                 fragment.View = fragment.OnCreateView(LayoutInflater.From(container.Context), container, null);
             }

@@ -1,4 +1,5 @@
 // Stand-in for Android.Webkit.WebView's settings, page loading and print adapter of Mono.Android.
+using Android.App;
 using Android.Print;
 
 namespace Android.Webkit
@@ -6,10 +7,18 @@ namespace Android.Webkit
     public partial class WebView
     {
         public string Html;
+        private WebViewClient Client;
 
         public WebSettings Settings { get; } = new WebSettings();
 
-        public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) => Html = data;
+        public void SetWebViewClient(WebViewClient client) => Client = client;
+
+        /// <summary>As on a phone, the page loads after the call returns: on the UI thread, then the client hears it finished.</summary>
+        public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) => Host.Current.Post(() =>
+        {
+            Html = data;
+            Client?.OnPageFinished(this, historyUrl ?? "about:blank");
+        });
 
         public PrintDocumentAdapter CreatePrintDocumentAdapter(string documentName) => new PrintDocumentAdapter { Name = documentName, Document = Html };
     }
@@ -23,5 +32,16 @@ namespace Android.Webkit
         public bool DisplayZoomControls { get; set; }
         public bool JavaScriptEnabled { get; set; }
         public bool LoadsImagesAutomatically { get; set; }
+    }
+
+    public partial class WebViewClient
+    {
+        public WebViewClient()
+        {
+        }
+
+        public virtual void OnPageFinished(WebView view, string url)
+        {
+        }
     }
 }
