@@ -135,10 +135,8 @@ namespace Policy_Tracker_Lite
             base.OnResume();
             if (App.IsPaymentRefreshed || App.IsUpdateMainDisplay)
             {
-                // Both flags are inverted rather than cleared. If only one was true, the other
-                // becomes true, so the next resume updates the label again.
-                App.IsPaymentRefreshed = !App.IsPaymentRefreshed;
-                App.IsUpdateMainDisplay = !App.IsUpdateMainDisplay;               
+                App.IsPaymentRefreshed = false;
+                App.IsUpdateMainDisplay = false;
                 ICoinLeft.Text = string.Format(VariableHelper.StringInTwoDigits, App.CoinLeft.ToString());
             }
         }
@@ -383,7 +381,7 @@ namespace Policy_Tracker_Lite
             public Activity CurrentContext;
             public NotificationManager Manager;
             public IOnWalletUpdated Listner;
-            public int WalletAmount;
+            public int? WalletAmount;
             public RefreshPayment(Activity CurrentContext,IOnWalletUpdated Listner)
             {
                 this.CurrentContext = CurrentContext;
@@ -396,7 +394,7 @@ namespace Policy_Tracker_Lite
 
             /// <summary>
             /// Runs off the UI thread. WalletAmount is set only on a valid, error-free response, so
-            /// on a failure it stays 0.
+            /// on a failure it stays null.
             /// </summary>
             protected override Java.Lang.Object DoInBackground(params Java.Lang.Object[] @params)
             {
@@ -430,14 +428,14 @@ namespace Policy_Tracker_Lite
             }
 
             /// <summary>
-            /// Runs on the UI thread after DoInBackground whether or not a balance arrived. The
-            /// listener therefore gets 0 after a failure, and the verification date is still set to
-            /// today.
+            /// Runs on the UI thread after DoInBackground. The listener hears only of a balance that
+            /// arrived, so a failure keeps the label and leaves the verification due.
             /// </summary>
             protected override void OnPostExecute(Java.Lang.Object result)
             {
                 base.OnPostExecute(result);
-                Listner.OnWalletUpdated(WalletAmount);
+                if (WalletAmount.HasValue)
+                    Listner.OnWalletUpdated(WalletAmount.Value);
             }
 
             private void DisplayNotification(string NotificationText, bool SetOngoing)

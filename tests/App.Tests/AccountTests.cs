@@ -74,7 +74,8 @@ namespace PolicyTracker.Tests
         public void SignUpWithTheOtpTheBackendAnswersOpensTheDashboardWithTheUserSettingsWritten()
         {
             Host host = OpenSignUp();
-            Fill(host, "9000000001");
+            // A referral code too short to be one is not sent on, and the dashboard still opens.
+            Fill(host, "9000000001", "PTL1");
             host.Tap("btnMoveRegister");
 
             WaitFor(host, () => host.Stack.Any(a => a is MainActivity));
@@ -106,11 +107,23 @@ namespace PolicyTracker.Tests
                 host.Tap("btnMoveRegister");
                 Assert.Contains(Server.Log, l => l.Contains("\"UserImage\":\"" + Convert.ToBase64String(File.ReadAllBytes(image)) + "\""));
 
+                // The wait for the SMS counts down in the progress dialog; the user closes it to type.
+                Assert.Contains("Please Wait", Text(host, "ProgressMessage"));
+                host.Back();
                 string otp = Server.Users.Single(u => u.MobileNo == "9000000002").Otp;
                 string[] boxes = { "otpOne", "otpTwo", "otpThree", "otpFour", "otpFive", "otpSix" };
-                for (int i = 0; i < 6; i++)
-                    host.Type(boxes[i], otp[i].ToString());
-                host.Tap("nextOtp");
+                foreach (string code in new[] { (otp[0] == '9' ? "0" : "9") + otp.Substring(1), otp })
+                {
+                    for (int i = 0; i < 6; i++)
+                        host.Type(boxes[i], code[i].ToString());
+                    host.Tap("nextOtp");
+                    if (code != otp)
+                    {
+                        Assert.Equal("Wrong One Time Password.", Text(host, "DialogMessage"));
+                        host.Tap("SnackCancelButton");
+                        Assert.Null(host.TopDialog);
+                    }
+                }
 
                 WaitFor(host, () => host.Stack.Any(a => a is MainActivity));
                 Assert.True(Server.UserByMobile("9000000002").Verified);
@@ -196,10 +209,16 @@ namespace PolicyTracker.Tests
         [Fact]
         public void ABalanceTheBackendRefusesGivesTheLoginRequiredNotification()
         {
-            var (host, _) = SignedIn("9000000009", 0, known: false);
+            var (host, dataDir) = SignedIn("9000000009", 0, known: false);
 
             Assert.Equal("Login Required", host.Notifications[App.NotificationId].ContentTitle);
             Assert.Equal("Your Login Has Expired. Please Login Again.", host.Notifications[App.NotificationId].ContentText);
+            // The refused balance leaves the stored one shown and the check still due.
+            host.Run(() => App.Database.SetCoins(5));
+            int requests = BalanceRequests() + 1;
+            host = Launch(dataDir);
+            Assert.Equal(requests, BalanceRequests());
+            Assert.Equal("5", Text(host, "ICoinLeft"));
             host.Stop();
         }
 

@@ -177,6 +177,12 @@ namespace PolicyTracker.Tests
             string statement = File.ReadAllText(printed.Substring(job.Length + 2));
             Assert.Contains("Total (5 payments)</td><td>275</td>", statement);
             Assert.Null(host.TopDialog);
+
+            // Opened again, the sheet marks Today and downloads today's statement.
+            host.Tap("DownloadStatement");
+            Assert.True(host.Find("ImageChkToday").IsShown);
+            host.Tap("DownloadNow");
+            Assert.StartsWith(Today.ToString("yyyy-MM-dd") + Today.ToString("yyyy-MM-dd") + ": ", host.Printed.Last());
             AssertNoCrash(host);
             host.Stop();
         }
@@ -199,6 +205,14 @@ namespace PolicyTracker.Tests
             Assert.Equal("3 Payments.", Text(host, "TotalCount"));
             Assert.Equal("125", Text(host, "AmountSpent"));
             Assert.False(host.Find("DateRange").Enabled);
+
+            // An end day picked with no start: that day alone.
+            host.Tap("Today");
+            host.Tap("DateRange");
+            host.Run(() => ((CalendarViewActivity)host.Top).LayoutTabs.GetTabAt(1).Select());
+            host.PickDate("CalendarView", Today.AddDays(-1));
+            Assert.Equal(Today.AddDays(-1).ToString("dd MMM"), Text(host, "DateRange"));
+            Assert.Equal("1 Payments.", Text(host, "TotalCount"));
             AssertNoCrash(host);
             host.Stop();
         }
@@ -291,6 +305,9 @@ namespace PolicyTracker.Tests
 
             host.Tap("AddToElseAccount");
             host.Type("FriendPhone", friend.MobileNo);
+            // No at the question leaves the button to ask again.
+            host.Tap("GetStarted");
+            host.Tap("SnackCancelButton");
             host.Tap("GetStarted");
             Assert.Contains("In " + friend.MobileNo + "'s Policy Tracker - Lite Account", Text(host, "DialogMessage"));
             host.Tap("SnackButton");

@@ -73,8 +73,8 @@ namespace PolicyTracker.Tests
             Assert.EndsWith("Total Maturity: \u20B9987500", Text(host, "MaturityDetails"));
             host.Back();
             Request(host, "501000005");
-            // Unit-linked: the ULIP page, 1520 whole units at NAV 18.42.
-            Assert.Equal(new[] { "Growth Fund", "1520", "18.42", "\u20B927998.4" }, Cells(Page(host), "Fund", "Units", "NAV", "Fund Value"));
+            // Unit-linked: the ULIP page, 1520.375 units at NAV 18.42, the value to the paisa.
+            Assert.Equal(new[] { "Growth Fund", "1520.375", "18.42", "\u20B928005.31" }, Cells(Page(host), "Fund", "Units", "NAV", "Fund Value"));
             host.Back();
 
             host.Tap("SelectPolicy");
@@ -89,6 +89,12 @@ namespace PolicyTracker.Tests
             host.Row("PolicyRecycler", 0);
             Assert.Equal("501000001", Cell(Page(host), "Policy No"));
             host.Back();
+            host.Tap("ContactCheck");
+            Assert.Equal("1 Selected.", Text(host, "SelectCount"));
+            // A ticked policy stays selected while the search hides it.
+            host.Type("SearchPolicy", "Vikram");
+            host.Tap("ContactCheck");
+            Assert.Equal("2 Selected.", Text(host, "SelectCount"));
             host.Tap("ContactCheck");
             Assert.Equal("1 Selected.", Text(host, "SelectCount"));
             host.Tap("ImportNow");

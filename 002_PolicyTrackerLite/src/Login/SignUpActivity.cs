@@ -260,6 +260,7 @@ namespace Policy_Tracker_Lite.Login
                             App.IOneTimePassword = Login.Lite.Otp;
 
                         OnOtpRequested(ProgressDialog);
+                        return;
                     }
                     else
                     {
@@ -445,6 +446,13 @@ namespace Policy_Tracker_Lite.Login
 
         public TimerState IState;
         public bool IfCallAgain = true;
+
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            IState?.ITimer?.Dispose();
+        }
+
         private void CheckStatus(object EState)
         {
             TimerState State = (TimerState)EState;
@@ -566,6 +574,7 @@ namespace Policy_Tracker_Lite.Login
         {
             if (!string.IsNullOrEmpty(OneTimePass))
             {
+                ProgressDialog?.Dismiss();
                 ProgressDialog = new ProgressDialogs(this, true, true);
                 ProgressDialog.SetMessage("Verifying One Time Password. Please Wait..");
                 ProgressDialog.Show();
@@ -596,6 +605,11 @@ namespace Policy_Tracker_Lite.Login
                             OverridePendingTransition(0, 0);
                             ProgressDialog?.Dismiss();
                         }
+                        else
+                        {
+                            ProgressDialog?.Dismiss();
+                            ShowSnack(Login.Lite.ErrorMessage, "Error");
+                        }
                     }
                     else
                     {
@@ -613,28 +627,25 @@ namespace Policy_Tracker_Lite.Login
                         else
                         {
                             string Finalreferalcode = ReferalCode.Text;
-                            if (!string.IsNullOrEmpty(Finalreferalcode))
+                            if (!string.IsNullOrEmpty(Finalreferalcode) && Finalreferalcode.Length >= 14)
                             {
-                                if (Finalreferalcode.Length >= 14)
+                                var Data2 = new SendNotificationToReferrar
                                 {
-                                    var Data2 = new SendNotificationToReferrar
-                                    {
-                                        RequestId = 1,
-                                        ReferralCode = Finalreferalcode
-                                    };
-                                    JsonData = JsonConvert.SerializeObject(Data2);
-                                    var ResultItVersion =
-                                        await NewWebClass.SimpleJsonPost(UrlHelper.NotificationsOperations, JsonData);
-                                    QResult = ResultItVersion;
-                                    bool Confirmation = App.IsValidJson(QResult);
-                                    ProgressDialog?.Dismiss();
-                                    App.WriteUserSettings(Login);
+                                    RequestId = 1,
+                                    ReferralCode = Finalreferalcode
+                                };
+                                JsonData = JsonConvert.SerializeObject(Data2);
+                                var ResultItVersion =
+                                    await NewWebClass.SimpleJsonPost(UrlHelper.NotificationsOperations, JsonData);
+                                QResult = ResultItVersion;
+                                bool Confirmation = App.IsValidJson(QResult);
+                                ProgressDialog?.Dismiss();
+                                App.WriteUserSettings(Login);
 
-                                    StartActivity(typeof(MainActivity));
-                                    OverridePendingTransition(0, 0);
-                                    ProgressDialog?.Dismiss();
-                                    Finish();
-                                }
+                                StartActivity(typeof(MainActivity));
+                                OverridePendingTransition(0, 0);
+                                ProgressDialog?.Dismiss();
+                                Finish();
                             }
                             else
                             {

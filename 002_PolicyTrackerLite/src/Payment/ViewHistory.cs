@@ -119,8 +119,7 @@ namespace Policy_Tracker_Lite.Payment
 
         private void Web_UploadStringCompleted(object sender, UploadStringCompletedEventArgs e)
         {
-            // On a network error or non-JSON reply History stays empty, and the screen shows no
-            // rows with no message.
+            // On a network error or non-JSON reply History stays empty, and a toast says so.
             if(e.Error == null)
             {
                 string Result = e.Result;
@@ -130,8 +129,10 @@ namespace Policy_Tracker_Lite.Payment
                     // The first view after loading is always today's payments, matching
                     // SelectedCard's default of 1.
                     ShowData(1);
+                    return;
                 }
             }
+            Toast.MakeText(this, "No Internet Connection.", ToastLength.Short).Show();
         }
 
         /// <summary>
@@ -278,10 +279,11 @@ namespace Policy_Tracker_Lite.Payment
             CustomStartDate = "";
             CustomEndDate = "";
 
-            // Card 4 (this week) has no list filter, so reopening after it marks Today; the
-            // this-week mark is never set here, yet SelectedCard stays 4 until another option is
-            // tapped.
-            if (SelectedCard == 1 || SelectedCard == 4)
+            // Card 4 (this week) has no list filter, so reopening after it marks Today and
+            // selects it again.
+            if (SelectedCard == 4)
+                SelectedCard = 1;
+            if (SelectedCard == 1)
                 SetVisibility(ImageChkToday, true);
             else
                 SetVisibility(ImageChkToday, false);
@@ -458,8 +460,9 @@ namespace Policy_Tracker_Lite.Payment
                     Yesterday.Enabled = true;
                     DateRange.Enabled = false;
                     // The picker is expected to return StartDate and EndDate in a format
-                    // DateTime.Parse accepts, plus a DateRange display label.
-                    var StartDate = data.GetStringExtra("StartDate");
+                    // DateTime.Parse accepts, plus a DateRange display label. With no start
+                    // picked, the range is the end day alone, as its label reads.
+                    var StartDate = data.GetStringExtra("StartDate") ?? data.GetStringExtra("EndDate");
                     var EndDate = data.GetStringExtra("EndDate");
                     var mDateRange = data.GetStringExtra("DateRange");
                     DateRange.Text = mDateRange;

@@ -194,9 +194,9 @@ namespace Policy_Tracker_Lite.Search
 
         void OnDataChanged()
         {
-            // SelectedList is rebuilt only here, from PolicyList as it stands. Checked policies
-            // hidden by the current filter are not included until the next checkbox tap.
-            SelectedList = PolicyList.Where(x => x.IsChecked).ToList();
+            // SelectedList is rebuilt only here, from the full list once Filter has taken its
+            // snapshot, so checked policies hidden by the current filter stay selected.
+            SelectedList = (TempListPolicy.Count > 0 ? TempListPolicy : PolicyList).Where(x => x.IsChecked).ToList();
 
             if (SelectedList.Count > 0)
             {
@@ -241,15 +241,15 @@ namespace Policy_Tracker_Lite.Search
             {
                 if (po.IsUlip)
                 {
-                    // UlipData is static and is read later by ShowStatus's ULIP branch. Units are
-                    // converted to a whole number before multiplying, e.g. 150 units at NAV 12.5
-                    // give 1875.
+                    // UlipData is static and is read later by ShowStatus's ULIP branch. Units keep
+                    // their fraction and the value is rounded to paise, e.g. 150.5 units at NAV
+                    // 12.5 give 1881.25.
                     UlipData = new UlipClass
                     {
-                        NoOfUnits = Convert.ToInt64(po.NoOfUnits),
+                        NoOfUnits = po.NoOfUnits,
                         Nav = po.NetAssetValue,
                         FundTypeDesc = po.FundType,
-                        TotalFundAmount = Convert.ToInt64(po.NoOfUnits) * Convert.ToDouble(po.NetAssetValue),
+                        TotalFundAmount = Math.Round(po.NoOfUnits * Convert.ToDouble(po.NetAssetValue), 2),
                     };
                 }
 
@@ -492,9 +492,9 @@ namespace Policy_Tracker_Lite.Search
         public static int CalculateAge(DateTime DateOfBirth)
         {
             int age = DateTime.Now.Year - DateOfBirth.Year;
-            // A birthday counts as reached once today's day-of-year is at least the birth
-            // day-of-year. E.g. birth day 100 and today day 99 gives one year less.
-            if (DateTime.Now.DayOfYear < DateOfBirth.DayOfYear)
+            // A birthday counts as reached once today is on or after this year's birthday, by
+            // month and day, so leap years do not shift it.
+            if (DateTime.Now.Date < DateOfBirth.Date.AddYears(age))
             {
                 age--;
             }

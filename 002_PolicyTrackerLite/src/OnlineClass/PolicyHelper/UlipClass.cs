@@ -5,7 +5,7 @@ namespace Policy_Tracker_Lite.OnlineClass.PolicyHelper
     /// </summary>
     public class UlipClass
     {
-        public long NoOfUnits { get; set; }
+        public double NoOfUnits { get; set; }
         public string Nav { get; set; }
         public string FundTypeDesc { get; set; }
         public double TotalFundAmount { get; set; }

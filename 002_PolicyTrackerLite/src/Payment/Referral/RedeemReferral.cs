@@ -204,6 +204,9 @@ namespace Policy_Tracker_Lite.Payment.Referral
                     var Message = string.Format("You Are Transfering {0}{1} In {2}'s Policy Tracker - Lite Account. This Can Not Be Undone. Are You Sure To Proceed?", 
                         App.RupeeSymbol, App.TotalEarning, Phone);
                     ShowSnack(Title, Message, "Yes", "No");
+
+                    GetStarted.Visibility = ViewStates.Visible;
+                    GetStartedProgress.Visibility = ViewStates.Gone;
                 }
             }
             else
