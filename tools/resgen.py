@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Regenerates 002_PolicyTrackerLite/Resources/Resource.designer.cs from the Resources folder.
+"""Regenerates PolicyTrackerLite/Resources/Resource.designer.cs from the Resources folder.
 
 Ids: layout file names, @+id names in layouts and <item type="id"> in values, string/color/style names
 ('.' becomes '_') and drawable file names. Each value comes from a hash of its name, so adding a resource
@@ -10,7 +10,7 @@ import sys
 import zlib
 import xml.etree.ElementTree as ET
 
-ROOT = sys.argv[1] if len(sys.argv) > 1 else os.path.join(os.path.dirname(__file__), "..", "002_PolicyTrackerLite", "Resources")
+ROOT = sys.argv[1] if len(sys.argv) > 1 else os.path.join(os.path.dirname(__file__), "..", "PolicyTrackerLite", "Resources")
 ANDROID = "{http://schemas.android.com/apk/res/android}"
 KINDS = {"Color": 0x06, "Drawable": 0x07, "Id": 0x08, "Layout": 0x0B, "String": 0x0E, "Style": 0x0F}
 names = {kind: set() for kind in KINDS}
