@@ -17,7 +17,7 @@ using static PolicyTracker.Tests.StartTests;
 
 namespace PolicyTracker.Tests
 {
-    /// <summary>Jobs A2 (sign up and verify), A3 (dashboard) and A13 (about and FAQ), from the launcher.</summary>
+    /// <summary>Sign-up and verification, the dashboard, and the about and FAQ pages, from the launcher.</summary>
     public class AccountTests
     {
         private static Backend Server => StartTests.Server;

@@ -16,7 +16,7 @@ using static PolicyTracker.Tests.StartTests;
 
 namespace PolicyTracker.Tests
 {
-    /// <summary>Jobs A9-A12: coins, promo codes, payment history, referral redeem, as a signed-in user.</summary>
+    /// <summary>Coins, promo codes, payment history and referral redeem, as a signed-in user.</summary>
     public class PaymentTests
     {
         private static Backend Server => StartTests.Server;
@@ -53,7 +53,7 @@ namespace PolicyTracker.Tests
         private static void AssertNoCrash(Host host) => Assert.DoesNotContain(host.Errors, e => e.StartsWith("crash"));
 
         [Fact]
-        public void A9CoinsScreenShowsTheBalanceAndAPurchaseEndsUnpaid()
+        public void CoinsScreenShowsTheBalanceAndAPurchaseEndsUnpaid()
         {
             Host host = SignIn(out User user, saving: 42);
             user.Saving = 60;
@@ -83,7 +83,7 @@ namespace PolicyTracker.Tests
         }
 
         [Fact]
-        public void A10APickedCouponIsVerifiedAndReturnedToTheCoinsScreen()
+        public void APickedCouponIsVerifiedAndReturnedToTheCoinsScreen()
         {
             Host host = SignIn(out User user);
             Server.AddCoupon("GEN10", 10, null);
@@ -155,7 +155,7 @@ namespace PolicyTracker.Tests
         }
 
         [Fact]
-        public void A11HistoryFiltersTodayAndYesterdayAndPrintsTheWeeksStatement()
+        public void HistoryFiltersTodayAndYesterdayAndPrintsTheWeeksStatement()
         {
             Host host = SignIn(out User user);
             SeedPayments(user);
@@ -279,7 +279,7 @@ namespace PolicyTracker.Tests
         }
 
         [Fact]
-        public void A12EarnedPointsRedeemToTheUsersOwnBalance()
+        public void EarnedPointsRedeemToTheUsersOwnBalance()
         {
             Host host = OpenRedeem(out User user, saving: 40);
 

@@ -19,7 +19,7 @@ using static PolicyTracker.Tests.StartTests;
 
 namespace PolicyTracker.Tests
 {
-    /// <summary>Jobs A4-A8: the dashboard's request pages, on a signed-in user holding coins, with the backend's seeded policies.</summary>
+    /// <summary>The dashboard's request pages, on a signed-in user holding coins, with the backend's seeded policies.</summary>
     public class PolicyTests
     {
         private static Backend Server => StartTests.Server;

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace PolicyTracker.Tests
 {
-    /// <summary>Job A1: the app started from its launcher, as the device starts it.</summary>
+    /// <summary>The app started from its launcher, as the device starts it.</summary>
     public class StartTests
     {
         internal static readonly Backend Server = Backend.Start();

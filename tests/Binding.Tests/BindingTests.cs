@@ -94,7 +94,7 @@ namespace Binding.Tests
         }
 
         [Fact]
-        public void B1_PaymentTransactionReportsUnpaidAnswerToSavedCallback()
+        public void PaymentTransactionReportsUnpaidAnswerToSavedCallback()
         {
             var callback = new Callback();
             SaveReferences.Instance.PaytmPaymentTransactionCallback = callback;
@@ -108,7 +108,7 @@ namespace Binding.Tests
         }
 
         [Fact]
-        public void B2_ValuePeersKeepWhatTheyAreBuiltWithAndSetOn()
+        public void ValuePeersKeepWhatTheyAreBuiltWithAndSetOn()
         {
             var query = new PaytmStatusQuery("M1", "O1");
             var cancel = new PaytmCancel("M2", "O2");
@@ -126,7 +126,7 @@ namespace Binding.Tests
         }
 
         [Fact]
-        public void B3_UtilitiesReturnTheBundlesContentAndLogReachesTheLog()
+        public void UtilitiesReturnTheBundlesContentAndLogReachesTheLog()
         {
             var b = new Bundle();
             b.PutString("ORDERID", "A 1");
@@ -149,7 +149,7 @@ namespace Binding.Tests
         }
 
         [Fact]
-        public void B4_JavaSideCallsReachManagedListenersOverridesAndEvents()
+        public void JavaSideCallsReachManagedListenersOverridesAndEvents()
         {
             var activity = new PaytmPGActivity();
             var client = new EasypayWebViewClient(activity);
@@ -177,7 +177,7 @@ namespace Binding.Tests
         }
 
         [Fact]
-        public void B5_SslSocketFactoryBuiltWithCertificateMakesSocketsThroughTheBinding()
+        public void SslSocketFactoryBuiltWithCertificateMakesSocketsThroughTheBinding()
         {
             var factory = new Factory(new PaytmPGActivity(), new PaytmClientCertificate("client.p12", "secret"));
 
