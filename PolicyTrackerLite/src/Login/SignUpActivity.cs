@@ -238,12 +238,10 @@ namespace Policy_Tracker_Lite.Login
             };
 
             string JsonData = JsonConvert.SerializeObject(Data);
-            string QResult;
-            var RResult = await NewWebClass.SimpleJsonPost(UrlHelper.UserOperations, JsonData);
-            QResult = RResult;
-            if (App.IsValidJson(QResult))
+            string Content = await NewWebClass.SimpleJsonPost(UrlHelper.UserOperations, JsonData);
+            if (App.IsValidJson(Content))
             {
-                var Login = JsonConvert.DeserializeObject<LoginResponse>(QResult);
+                var Login = JsonConvert.DeserializeObject<LoginResponse>(Content);
                 if (Login.Lite.Error)
                 {
                     ShowSnack(Login.Lite.ErrorMessage, "Error");
@@ -287,15 +285,15 @@ namespace Policy_Tracker_Lite.Login
             {
                 if (File.Exists(App.ProfileImagePath))
                 {
-                    FileStream Fsread1 = new FileStream(App.ProfileImagePath, FileMode.Open, FileAccess.Read);
-                    byte[] bytes1 = new byte[Fsread1.Length];
-                    Fsread1.Read(bytes1, 0, Convert.ToInt32(Fsread1.Length));
-                    Fsread1.Close();
-                    return Convert.ToBase64String(bytes1);
+                    FileStream ImageFile = new FileStream(App.ProfileImagePath, FileMode.Open, FileAccess.Read);
+                    byte[] ImageBytes = new byte[ImageFile.Length];
+                    ImageFile.Read(ImageBytes, 0, Convert.ToInt32(ImageFile.Length));
+                    ImageFile.Close();
+                    return Convert.ToBase64String(ImageBytes);
                 }
                 else
                 {
-                    return ("");
+                    return "";
                 }
             }
         }
@@ -407,10 +405,10 @@ namespace Policy_Tracker_Lite.Login
 
         public void ShowSnack(string Message, string Title)
         {
-            ICharSequence titleIcon = new String(Title);
-            ICharSequence title = new String(Message);
+            ICharSequence title = new String(Title);
+            ICharSequence message = new String(Message);
 
-            new IOSDialog.Builder(this).SetTitle(titleIcon).SetMessage(title).
+            new IOSDialog.Builder(this).SetTitle(title).SetMessage(message).
                 SetNegativeButton(Resource.String.ok, this).Show();
         }
 
@@ -505,35 +503,35 @@ namespace Policy_Tracker_Lite.Login
             }
             else
             {
-                string RString;
+                string NewTimer;
                 if (Sec == 0)
                 {
-                    int IntString = 59;
+                    int NewSec = 59;
                     int NewMin = Min - 1;
-                    if (IntString.ToString().Length == 2)
+                    if (NewSec.ToString().Length == 2)
                     {
-                        RString = "0" + NewMin.ToString() + ":" + IntString;
+                        NewTimer = "0" + NewMin.ToString() + ":" + NewSec;
                     }
                     else
                     {
-                        RString = "0" + NewMin.ToString() + ":0" + IntString;
+                        NewTimer = "0" + NewMin.ToString() + ":0" + NewSec;
                     }
 
-                    App.OtpTimer = RString;
+                    App.OtpTimer = NewTimer;
                 }
                 else
                 {
-                    int IntString = Sec - 1;
-                    if (IntString.ToString().Length == 2)
+                    int NewSec = Sec - 1;
+                    if (NewSec.ToString().Length == 2)
                     {
-                        RString = "0" + Min + ":" + IntString;
+                        NewTimer = "0" + Min + ":" + NewSec;
                     }
                     else
                     {
-                        RString = "0" + Min + ":0" + IntString;
+                        NewTimer = "0" + Min + ":0" + NewSec;
                     }
 
-                    App.OtpTimer = RString;
+                    App.OtpTimer = NewTimer;
                 }
             }
 
@@ -591,12 +589,10 @@ namespace Policy_Tracker_Lite.Login
 
 
                 string JsonData = JsonConvert.SerializeObject(Data);
-                string QResult;
-                var RResult = await NewWebClass.SimpleJsonPost(UrlHelper.UserOperations, JsonData);
-                QResult = RResult;
-                if (App.IsValidJson(QResult))
+                string Content = await NewWebClass.SimpleJsonPost(UrlHelper.UserOperations, JsonData);
+                if (App.IsValidJson(Content))
                 {
-                    var Login = JsonConvert.DeserializeObject<LoginResponse>(QResult);
+                    var Login = JsonConvert.DeserializeObject<LoginResponse>(Content);
                     if (Login.Lite.Error)
                     {
                         if (Login.Lite.CreateNewAccount)
@@ -629,16 +625,13 @@ namespace Policy_Tracker_Lite.Login
                             string Finalreferalcode = ReferalCode.Text;
                             if (!string.IsNullOrEmpty(Finalreferalcode) && Finalreferalcode.Length >= 14)
                             {
-                                var Data2 = new SendNotificationToReferrar
+                                var ReferrerNotification = new SendNotificationToReferrar
                                 {
                                     RequestId = 1,
                                     ReferralCode = Finalreferalcode
                                 };
-                                JsonData = JsonConvert.SerializeObject(Data2);
-                                var ResultItVersion =
-                                    await NewWebClass.SimpleJsonPost(UrlHelper.NotificationsOperations, JsonData);
-                                QResult = ResultItVersion;
-                                bool Confirmation = App.IsValidJson(QResult);
+                                JsonData = JsonConvert.SerializeObject(ReferrerNotification);
+                                await NewWebClass.SimpleJsonPost(UrlHelper.NotificationsOperations, JsonData);
                                 ProgressDialog?.Dismiss();
                                 App.WriteUserSettings(Login);
 
