@@ -117,8 +117,7 @@ namespace Policy_Tracker_Lite
         {
             try
             {
-                var accessType = Connectivity.NetworkAccess;
-                bool IsInternetConnected = accessType == NetworkAccess.Internet;
+                bool IsInternetConnected = Connectivity.NetworkAccess == NetworkAccess.Internet;
                 if (IsInternetConnected)
                 {
                     new RefreshPayment(this,this).Execute();
@@ -343,7 +342,7 @@ namespace Policy_Tracker_Lite
             {
                 try
                 {
-                    String NextPaymentDate = (App.Database.NextPaymentVerificationDate);
+                    String NextPaymentDate = App.Database.NextPaymentVerificationDate;
                     DateTime MyPaymentDate;
                     // The exact "yyyy-MM-dd" pattern with the invariant culture matches the format
                     // written in OnWalletUpdated, whatever the device locale is.
@@ -407,21 +406,21 @@ namespace Policy_Tracker_Lite
                     MachineId = App.MachineId(CurrentContext),
                 };
                 string PostReq = JsonConvert.SerializeObject(Request);
-                string Req = NewWebClass.SimpleJsonPostAsync(UrlHelper.UserOperations, PostReq);                       
+                string Content = NewWebClass.SimpleJsonPostAsync(UrlHelper.UserOperations, PostReq);                       
                 // A response that is not valid JSON is dropped without notifying the user.
-                if (App.IsValidJson(Req))
+                if (App.IsValidJson(Content))
                 {
-                    var jsonDeserializer = JsonConvert.DeserializeObject<LoginResponse>(Req);
-                    if(!jsonDeserializer.Lite.Error)
+                    var Response = JsonConvert.DeserializeObject<LoginResponse>(Content);
+                    if(!Response.Lite.Error)
                     {
-                        WalletAmount = jsonDeserializer.Lite.Saving;
-                        App.Database.SetCoins(jsonDeserializer.Lite.Saving);
+                        WalletAmount = Response.Lite.Saving;
+                        App.Database.SetCoins(Response.Lite.Saving);
                     }
                     else
                     {
                         // A server-side error is treated as a lost login. The notification points
                         // back to SplashScreen.
-                        DisplayNotification(jsonDeserializer.Lite.ErrorMessage, false);                                            
+                        DisplayNotification(Response.Lite.ErrorMessage, false);                                            
                     }
                 }
                 return null;
@@ -442,7 +441,7 @@ namespace Policy_Tracker_Lite
             {
                 // From API 26 a notification needs a channel. Creating a channel that already
                 // exists is a no-op, so calling this on every error is allowed.
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 26)
+                if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     //Notification
                     var resultIntent = new Intent(CurrentContext, typeof(SplashScreen));
@@ -493,8 +492,8 @@ namespace Policy_Tracker_Lite
                         .SetStyle(new NotificationCompat.BigTextStyle().BigText(NotificationText))
                         .SetProgress(0, 0, SetOngoing)
                         .Build();
-                    NotificationManager NotificationBuilder = (NotificationManager)CurrentContext.GetSystemService(Android.Content.Context.NotificationService);
-                    NotificationBuilder.Notify(App.NotificationId, n);
+                    NotificationManager Notifier = (NotificationManager)CurrentContext.GetSystemService(Android.Content.Context.NotificationService);
+                    Notifier.Notify(App.NotificationId, n);
                 }
             }
 
