@@ -365,7 +365,7 @@ namespace Policy_Tracker_Lite.Search
 
             string template = App.NewDatabase.GetValue("SELECT HTML FROM HTMLFILES WHERE TYPE = '" + type + "'", false, false);
 
-            template = App.SafeReplace(template, "FirstYear", Year.ToString());
+            template = App.SafeReplace(template, "FirstYear", Year);
             // SecondYear is the current year plus one, e.g. 2 years shown as FirstYear N and
             // SecondYear N+1.
             template = App.SafeReplace(template, "SecondYear", (Convert.ToDouble(Year) + 1).ToString());
@@ -429,15 +429,13 @@ namespace Policy_Tracker_Lite.Search
 
                     var policyCom = DateTime.ParseExact(PolicyCom, "yyyy'-'MM'-'dd", CultureInfo.InvariantCulture);
 
-                    var middleChar = PolicyPlan;
+                    var modeLetter = PolicyMode.Substring(0, 1);
 
-                    var leftChar = PolicyMode.Substring(0, 1);
-
-                    var rightChar = DateTime.Today.ToString("dd'/'MM'/'yyyy");
+                    var today = DateTime.Today.ToString("dd'/'MM'/'yyyy");
 
                     // The result is '*'-separated. [0] is the late fee, [1] the valid-till date
                     // with '-' shown as '/', [2] the instalment due and [3] the revival amount.
-                    var arr = SurrenderValues.GetRevialDetails(middleChar, leftChar, rightChar, lapseDate, Convert.ToDouble(PolicyBasicPremium), policyCom, App.NewDatabase.GetGstRate(PolicyPlan), Convert.ToDouble(PolicyPayingTerm)).Split('*');
+                    var arr = SurrenderValues.GetRevialDetails(PolicyPlan, modeLetter, today, lapseDate, Convert.ToDouble(PolicyBasicPremium), policyCom, App.NewDatabase.GetGstRate(PolicyPlan), Convert.ToDouble(PolicyPayingTerm)).Split('*');
 
                     template = App.SafeReplace(template, "InsDue", arr[2]);
                     template = App.SafeReplace(template, "LateFee", App.RupeeSymbol + arr[0]);
