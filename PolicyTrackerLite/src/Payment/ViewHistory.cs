@@ -162,7 +162,7 @@ namespace Policy_Tracker_Lite.Payment
             //Calculation
             //"old" holds the previous date header to compare it to its successor
             string old = null;
-            List<Policy_Tracker_Lite.Helper.JsonReponseClass.Lite> NewClass = new List<Policy_Tracker_Lite.Helper.JsonReponseClass.Lite>();
+            List<Policy_Tracker_Lite.Helper.JsonReponseClass.Lite> Rows = new List<Policy_Tracker_Lite.Helper.JsonReponseClass.Lite>();
 
             foreach (var Data in TempHistory)
             {
@@ -178,7 +178,7 @@ namespace Policy_Tracker_Lite.Payment
                 else
                     old = New;
 
-                var MyClass = new Policy_Tracker_Lite.Helper.JsonReponseClass.Lite()
+                var Row = new Policy_Tracker_Lite.Helper.JsonReponseClass.Lite()
                 {
                     Id = Data.Lite.Id,
                     PolicyNo = Data.Lite.PolicyNo,
@@ -189,15 +189,15 @@ namespace Policy_Tracker_Lite.Payment
                     TimeAdded = Data.Lite.TimeAdded,
                     DateHeader = old,
                 };
-                NewClass.Add(MyClass);
+                Rows.Add(Row);
 
                 old = New;
             }
 
             SelectedCard = Type;
-            AmountSpent.Text = NewClass.Where(x => x.AmountCharged != null).Sum(x => Convert.ToDouble(x.AmountCharged)).ToString();
-            TotalCount.Text = NewClass.Count.ToString() + " Payments.";
-            HistoryAdapter = new HistoryAdapter(this, NewClass);
+            AmountSpent.Text = Rows.Where(x => x.AmountCharged != null).Sum(x => Convert.ToDouble(x.AmountCharged)).ToString();
+            TotalCount.Text = Rows.Count.ToString() + " Payments.";
+            HistoryAdapter = new HistoryAdapter(this, Rows);
             RecyclerStatement.SetAdapter(HistoryAdapter);
         }
 
@@ -443,8 +443,7 @@ namespace Policy_Tracker_Lite.Payment
             // Two-digit year after an apostrophe; a year part shorter than four characters throws.
             string year = "'" + DateSplit[0].Substring(2, 2);
 
-            var finalDate = day + " " + month + " " + year;
-            return finalDate;
+            return day + " " + month + " " + year;
         }
 
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
@@ -464,8 +463,7 @@ namespace Policy_Tracker_Lite.Payment
                     // picked, the range is the end day alone, as its label reads.
                     var StartDate = data.GetStringExtra("StartDate") ?? data.GetStringExtra("EndDate");
                     var EndDate = data.GetStringExtra("EndDate");
-                    var mDateRange = data.GetStringExtra("DateRange");
-                    DateRange.Text = mDateRange;
+                    DateRange.Text = data.GetStringExtra("DateRange");
                     ShowData(3, StartDate, EndDate);
                 }
                 else if (requestCode == 2002)
@@ -480,8 +478,7 @@ namespace Policy_Tracker_Lite.Payment
 
                     CustomStartDate = data.GetStringExtra("StartDate");
                     CustomEndDate = data.GetStringExtra("EndDate");
-                    var mDateRange = data.GetStringExtra("DateRange");
-                    CustomDateText.Text = mDateRange;
+                    CustomDateText.Text = data.GetStringExtra("DateRange");
                 }
                 else if(requestCode == 2003)
                 {
