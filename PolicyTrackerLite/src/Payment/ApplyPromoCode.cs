@@ -253,7 +253,7 @@ namespace Policy_Tracker_Lite.Payment
         {
             var title = new Java.Lang.String(Title);
             var message = new Java.Lang.String(Message);
-            var vDialog = new IOSDialog.Builder(this)
+            new IOSDialog.Builder(this)
             .SetTitle(title)
             .SetMessage(message)
             .SetNegativeButton(Resource.String.OkText, this)

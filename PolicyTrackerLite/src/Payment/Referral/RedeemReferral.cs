@@ -140,8 +140,7 @@ namespace Policy_Tracker_Lite.Payment.Referral
 
         public void OnClick(View v)
         {
-            var IClick = v.Id;
-            switch (IClick)
+            switch (v.Id)
             {
                 // SnackButton and SnackCancelButton are the dialog's positive and negative
                 // buttons, which send their clicks to this same listener.
